@@ -1,0 +1,431 @@
+/*
+ * Scans a page's HTML for href values, turns each into an absolute address using the page URL, and
+ * appends to the given ListBox those that contain the site's host and are not mail, script or
+ * fragment links. Every GRABINTERNALLINKS method, from 1 to 10, runs the same steps on its own
+ * arguments and shares no state with the others, so any one can fill its own list on its own. Each
+ * call only appends: it never clears the list or checks for entries already present, so a link
+ * found twice, on one page or across calls, appears twice.
+ */
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+namespace ZenreRo.com___Email_Grabber
+{
+    /// <summary>
+    /// Holds only static methods and no fields, so nothing carries over from one call to the next.
+    /// </summary>
+    class cLINKINTERNAL
+    {
+        /// <summary>
+        /// HTMLSOURCE is the page markup, URL the page's absolute address and LB the list that
+        /// receives each accepted link; results come back only through LB.
+        /// </summary>
+        public static void GRABINTERNALLINKS1(string HTMLSOURCE, string URL, System.Windows.Forms.ListBox LB)
+        {
+            // Suspends repainting of the list while items are added, so a page with many links is
+            // drawn once when EndUpdate runs at the end.
+            LB.BeginUpdate();
+            string rex;
+            // Matches href= followed directly by a single quote, double quote or backslash, then
+            // captures every character up to the next of those three; an unquoted href or one with
+            // spaces around the equals sign is not matched, and href="" yields an empty capture.
+            rex = @"href=['""\\](?<link>[^'""\\]*)";
+            string str;
+            foreach (Match m in Regex.Matches(HTMLSOURCE, rex, RegexOptions.IgnoreCase))
+            {
+                // Group 1 is the named group link, since the pattern has no unnamed groups.
+                str = m.Groups[1].Value;
+                if (str.StartsWith("/"))
+                {
+                    // Dropping URL's trailing slash keeps the join from producing a double slash.
+                    if (URL.EndsWith("/"))
+                        str = URL.Remove(URL.Length - 1, 1) + str;
+                    else
+                        str = URL + str;
+                }
+                // Built again for every match; a URL that is not absolute makes this constructor
+                // throw outside the try below, so the exception reaches the caller.
+                Uri firsturl = new Uri(URL);
+                Uri basepath = new Uri(firsturl, "/");
+                // Links rewritten above now begin with the page URL, so this branch takes parent
+                // paths, other relative paths such as page.html, and any scheme not starting with
+                // http, such as mailto:, which stays absolute when resolved.
+                if (str.StartsWith("..") | (!str.StartsWith("/") && !str.StartsWith("http")))
+                {
+                    try
+                    {
+                        Uri finalurl = new Uri(firsturl, str);
+                        str = finalurl.ToString();
+                    }
+                    catch
+                    {
+                        // An empty string marks a link that could not be resolved; the str != ""
+                        // test below then rejects it.
+                        str = "";
+                    }
+                }
+                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
+                    LB.Items.Add(str);
+            }
+            // Pairs with BeginUpdate at the start and lets the list repaint once with every added
+            // item.
+            LB.EndUpdate();
+        }
+        /// <summary>
+        /// Runs the same steps as GRABINTERNALLINKS1 on whatever page and list the caller passes.
+        /// </summary>
+        public static void GRABINTERNALLINKS2(string HTMLSOURCE, string URL, System.Windows.Forms.ListBox LB)
+        {
+            LB.BeginUpdate();
+            string rex;
+            rex = @"href=['""\\](?<link>[^'""\\]*)";
+            string str;
+            foreach (Match m in Regex.Matches(HTMLSOURCE, rex, RegexOptions.IgnoreCase))
+            {
+                str = m.Groups[1].Value;
+                if (str.StartsWith("/"))
+                {
+                    if (URL.EndsWith("/"))
+                        str = URL.Remove(URL.Length - 1, 1) + str;
+                    else
+                        str = URL + str;
+                }
+                // Resolving against this absolute URL gives every relative link the page's own
+                // scheme and host.
+                Uri firsturl = new Uri(URL);
+                Uri basepath = new Uri(firsturl, "/");
+                if (str.StartsWith("..") | (!str.StartsWith("/") && !str.StartsWith("http")))
+                {
+                    try
+                    {
+                        Uri finalurl = new Uri(firsturl, str);
+                        str = finalurl.ToString();
+                    }
+                    catch
+                    {
+                        str = "";
+                    }
+                }
+                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
+                    LB.Items.Add(str);
+            }
+            LB.EndUpdate();
+        }
+        /// <summary>
+        /// Runs the same steps as GRABINTERNALLINKS1 with its own arguments and list.
+        /// </summary>
+        public static void GRABINTERNALLINKS3(string HTMLSOURCE, string URL, System.Windows.Forms.ListBox LB)
+        {
+            LB.BeginUpdate();
+            string rex;
+            // Because of IgnoreCase, HREF= and Href= match as well as href=.
+            rex = @"href=['""\\](?<link>[^'""\\]*)";
+            string str;
+            foreach (Match m in Regex.Matches(HTMLSOURCE, rex, RegexOptions.IgnoreCase))
+            {
+                str = m.Groups[1].Value;
+                if (str.StartsWith("/"))
+                {
+                    if (URL.EndsWith("/"))
+                        str = URL.Remove(URL.Length - 1, 1) + str;
+                    else
+                        str = URL + str;
+                }
+                Uri firsturl = new Uri(URL);
+                Uri basepath = new Uri(firsturl, "/");
+                if (str.StartsWith("..") | (!str.StartsWith("/") && !str.StartsWith("http")))
+                {
+                    try
+                    {
+                        Uri finalurl = new Uri(firsturl, str);
+                        str = finalurl.ToString();
+                    }
+                    catch
+                    {
+                        str = "";
+                    }
+                }
+                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
+                    LB.Items.Add(str);
+            }
+            LB.EndUpdate();
+        }
+        /// <summary>
+        /// Runs the same steps as GRABINTERNALLINKS1 with its own arguments and list.
+        /// </summary>
+        public static void GRABINTERNALLINKS4(string HTMLSOURCE, string URL, System.Windows.Forms.ListBox LB)
+        {
+            LB.BeginUpdate();
+            string rex;
+            rex = @"href=['""\\](?<link>[^'""\\]*)";
+            string str;
+            foreach (Match m in Regex.Matches(HTMLSOURCE, rex, RegexOptions.IgnoreCase))
+            {
+                str = m.Groups[1].Value;
+                if (str.StartsWith("/"))
+                {
+                    if (URL.EndsWith("/"))
+                        str = URL.Remove(URL.Length - 1, 1) + str;
+                    else
+                        str = URL + str;
+                }
+                Uri firsturl = new Uri(URL);
+                Uri basepath = new Uri(firsturl, "/");
+                // A javascript: link takes this branch, comes back as an absolute address with
+                // that scheme, and is then dropped by the javascript: test below.
+                if (str.StartsWith("..") | (!str.StartsWith("/") && !str.StartsWith("http")))
+                {
+                    try
+                    {
+                        Uri finalurl = new Uri(firsturl, str);
+                        str = finalurl.ToString();
+                    }
+                    catch
+                    {
+                        str = "";
+                    }
+                }
+                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
+                    LB.Items.Add(str);
+            }
+            LB.EndUpdate();
+        }
+        /// <summary>
+        /// Runs the same steps as GRABINTERNALLINKS1 with its own arguments and list.
+        /// </summary>
+        public static void GRABINTERNALLINKS5(string HTMLSOURCE, string URL, System.Windows.Forms.ListBox LB)
+        {
+            LB.BeginUpdate();
+            string rex;
+            rex = @"href=['""\\](?<link>[^'""\\]*)";
+            string str;
+            foreach (Match m in Regex.Matches(HTMLSOURCE, rex, RegexOptions.IgnoreCase))
+            {
+                str = m.Groups[1].Value;
+                if (str.StartsWith("/"))
+                {
+                    if (URL.EndsWith("/"))
+                        str = URL.Remove(URL.Length - 1, 1) + str;
+                    else
+                        str = URL + str;
+                }
+                Uri firsturl = new Uri(URL);
+                Uri basepath = new Uri(firsturl, "/");
+                if (str.StartsWith("..") | (!str.StartsWith("/") && !str.StartsWith("http")))
+                {
+                    try
+                    {
+                        Uri finalurl = new Uri(firsturl, str);
+                        str = finalurl.ToString();
+                    }
+                    catch
+                    {
+                        str = "";
+                    }
+                }
+                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
+                    LB.Items.Add(str);
+            }
+            LB.EndUpdate();
+        }
+        /// <summary>
+        /// Runs the same steps as GRABINTERNALLINKS1 with its own arguments and list.
+        /// </summary>
+        public static void GRABINTERNALLINKS6(string HTMLSOURCE, string URL, System.Windows.Forms.ListBox LB)
+        {
+            LB.BeginUpdate();
+            string rex;
+            rex = @"href=['""\\](?<link>[^'""\\]*)";
+            string str;
+            foreach (Match m in Regex.Matches(HTMLSOURCE, rex, RegexOptions.IgnoreCase))
+            {
+                str = m.Groups[1].Value;
+                if (str.StartsWith("/"))
+                {
+                    if (URL.EndsWith("/"))
+                        str = URL.Remove(URL.Length - 1, 1) + str;
+                    else
+                        str = URL + str;
+                }
+                Uri firsturl = new Uri(URL);
+                Uri basepath = new Uri(firsturl, "/");
+                if (str.StartsWith("..") | (!str.StartsWith("/") && !str.StartsWith("http")))
+                {
+                    try
+                    {
+                        Uri finalurl = new Uri(firsturl, str);
+                        str = finalurl.ToString();
+                    }
+                    catch
+                    {
+                        str = "";
+                    }
+                }
+                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
+                    LB.Items.Add(str);
+            }
+            LB.EndUpdate();
+        }
+        /// <summary>
+        /// Runs the same steps as GRABINTERNALLINKS1 with its own arguments and list.
+        /// </summary>
+        public static void GRABINTERNALLINKS7(string HTMLSOURCE, string URL, System.Windows.Forms.ListBox LB)
+        {
+            LB.BeginUpdate();
+            string rex;
+            rex = @"href=['""\\](?<link>[^'""\\]*)";
+            string str;
+            foreach (Match m in Regex.Matches(HTMLSOURCE, rex, RegexOptions.IgnoreCase))
+            {
+                str = m.Groups[1].Value;
+                if (str.StartsWith("/"))
+                {
+                    if (URL.EndsWith("/"))
+                        str = URL.Remove(URL.Length - 1, 1) + str;
+                    else
+                        str = URL + str;
+                }
+                Uri firsturl = new Uri(URL);
+                Uri basepath = new Uri(firsturl, "/");
+                if (str.StartsWith("..") | (!str.StartsWith("/") && !str.StartsWith("http")))
+                {
+                    try
+                    {
+                        Uri finalurl = new Uri(firsturl, str);
+                        str = finalurl.ToString();
+                    }
+                    catch
+                    {
+                        str = "";
+                    }
+                }
+                // A link like page.html#top contains #, so it is dropped even though its page lies
+                // on the same site.
+                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
+                    LB.Items.Add(str);
+            }
+            LB.EndUpdate();
+        }
+        /// <summary>
+        /// Runs the same steps as GRABINTERNALLINKS1 with its own arguments and list.
+        /// </summary>
+        public static void GRABINTERNALLINKS8(string HTMLSOURCE, string URL, System.Windows.Forms.ListBox LB)
+        {
+            LB.BeginUpdate();
+            string rex;
+            rex = @"href=['""\\](?<link>[^'""\\]*)";
+            string str;
+            // With no href matches the loop body never runs, and the list is only frozen and
+            // released.
+            foreach (Match m in Regex.Matches(HTMLSOURCE, rex, RegexOptions.IgnoreCase))
+            {
+                str = m.Groups[1].Value;
+                if (str.StartsWith("/"))
+                {
+                    if (URL.EndsWith("/"))
+                        str = URL.Remove(URL.Length - 1, 1) + str;
+                    else
+                        str = URL + str;
+                }
+                Uri firsturl = new Uri(URL);
+                Uri basepath = new Uri(firsturl, "/");
+                if (str.StartsWith("..") | (!str.StartsWith("/") && !str.StartsWith("http")))
+                {
+                    try
+                    {
+                        Uri finalurl = new Uri(firsturl, str);
+                        str = finalurl.ToString();
+                    }
+                    catch
+                    {
+                        str = "";
+                    }
+                }
+                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
+                    LB.Items.Add(str);
+            }
+            LB.EndUpdate();
+        }
+        /// <summary>
+        /// Runs the same steps as GRABINTERNALLINKS1 with its own arguments and list.
+        /// </summary>
+        public static void GRABINTERNALLINKS9(string HTMLSOURCE, string URL, System.Windows.Forms.ListBox LB)
+        {
+            LB.BeginUpdate();
+            string rex;
+            rex = @"href=['""\\](?<link>[^'""\\]*)";
+            string str;
+            foreach (Match m in Regex.Matches(HTMLSOURCE, rex, RegexOptions.IgnoreCase))
+            {
+                str = m.Groups[1].Value;
+                if (str.StartsWith("/"))
+                {
+                    if (URL.EndsWith("/"))
+                        str = URL.Remove(URL.Length - 1, 1) + str;
+                    else
+                        str = URL + str;
+                }
+                Uri firsturl = new Uri(URL);
+                Uri basepath = new Uri(firsturl, "/");
+                if (str.StartsWith("..") | (!str.StartsWith("/") && !str.StartsWith("http")))
+                {
+                    try
+                    {
+                        Uri finalurl = new Uri(firsturl, str);
+                        str = finalurl.ToString();
+                    }
+                    catch
+                    {
+                        str = "";
+                    }
+                }
+                // Items are added in the order their href values occur in HTMLSOURCE.
+                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
+                    LB.Items.Add(str);
+            }
+            LB.EndUpdate();
+        }
+        /// <summary>
+        /// Runs the same steps as GRABINTERNALLINKS1 with its own arguments and list.
+        /// </summary>
+        public static void GRABINTERNALLINKS10(string HTMLSOURCE, string URL, System.Windows.Forms.ListBox LB)
+        {
+            LB.BeginUpdate();
+            string rex;
+            rex = @"href=['""\\](?<link>[^'""\\]*)";
+            string str;
+            foreach (Match m in Regex.Matches(HTMLSOURCE, rex, RegexOptions.IgnoreCase))
+            {
+                str = m.Groups[1].Value;
+                if (str.StartsWith("/"))
+                {
+                    if (URL.EndsWith("/"))
+                        str = URL.Remove(URL.Length - 1, 1) + str;
+                    else
+                        str = URL + str;
+                }
+                Uri firsturl = new Uri(URL);
+                Uri basepath = new Uri(firsturl, "/");
+                if (str.StartsWith("..") | (!str.StartsWith("/") && !str.StartsWith("http")))
+                {
+                    try
+                    {
+                        Uri finalurl = new Uri(firsturl, str);
+                        str = finalurl.ToString();
+                    }
+                    catch
+                    {
+                        str = "";
+                    }
+                }
+                // A mailto: link resolved above keeps its scheme, so the mailto: test rejects it
+                // even when its address contains the site's host.
+                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
+                    LB.Items.Add(str);
+            }
+            // Reached only after every match is handled, so the list shows the whole page's links
+            // at once.
+            LB.EndUpdate();
+        }
+    }
+}
