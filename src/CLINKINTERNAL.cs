@@ -37,17 +37,13 @@ namespace ZenreRo.com___Email_Grabber
                 str = m.Groups[1].Value;
                 if (str.StartsWith("/"))
                 {
-                    // Dropping URL's trailing slash keeps the join from producing a double slash.
-                    if (URL.EndsWith("/"))
-                        str = URL.Remove(URL.Length - 1, 1) + str;
-                    else
-                        str = URL + str;
+                    str = new Uri(URL).GetLeftPart(UriPartial.Authority) + str;
                 }
                 // Built again for every match; a URL that is not absolute makes this constructor
                 // throw outside the try below, so the exception reaches the caller.
                 Uri firsturl = new Uri(URL);
                 Uri basepath = new Uri(firsturl, "/");
-                // Links rewritten above now begin with the page URL, so this branch takes parent
+                // Links rewritten above now begin with the site root, so this branch takes parent
                 // paths, other relative paths such as page.html, and any scheme not starting with
                 // http, such as mailto:, which stays absolute when resolved.
                 if (str.StartsWith("..") | (!str.StartsWith("/") && !str.StartsWith("http")))
@@ -64,7 +60,7 @@ namespace ZenreRo.com___Email_Grabber
                         str = "";
                     }
                 }
-                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
+                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
                     LB.Items.Add(str);
             }
             // Pairs with BeginUpdate at the start and lets the list repaint once with every added
@@ -85,10 +81,7 @@ namespace ZenreRo.com___Email_Grabber
                 str = m.Groups[1].Value;
                 if (str.StartsWith("/"))
                 {
-                    if (URL.EndsWith("/"))
-                        str = URL.Remove(URL.Length - 1, 1) + str;
-                    else
-                        str = URL + str;
+                    str = new Uri(URL).GetLeftPart(UriPartial.Authority) + str;
                 }
                 // Resolving against this absolute URL gives every relative link the page's own
                 // scheme and host.
@@ -106,7 +99,7 @@ namespace ZenreRo.com___Email_Grabber
                         str = "";
                     }
                 }
-                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
+                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
                     LB.Items.Add(str);
             }
             LB.EndUpdate();
@@ -126,10 +119,7 @@ namespace ZenreRo.com___Email_Grabber
                 str = m.Groups[1].Value;
                 if (str.StartsWith("/"))
                 {
-                    if (URL.EndsWith("/"))
-                        str = URL.Remove(URL.Length - 1, 1) + str;
-                    else
-                        str = URL + str;
+                    str = new Uri(URL).GetLeftPart(UriPartial.Authority) + str;
                 }
                 Uri firsturl = new Uri(URL);
                 Uri basepath = new Uri(firsturl, "/");
@@ -145,7 +135,7 @@ namespace ZenreRo.com___Email_Grabber
                         str = "";
                     }
                 }
-                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
+                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
                     LB.Items.Add(str);
             }
             LB.EndUpdate();
@@ -164,10 +154,7 @@ namespace ZenreRo.com___Email_Grabber
                 str = m.Groups[1].Value;
                 if (str.StartsWith("/"))
                 {
-                    if (URL.EndsWith("/"))
-                        str = URL.Remove(URL.Length - 1, 1) + str;
-                    else
-                        str = URL + str;
+                    str = new Uri(URL).GetLeftPart(UriPartial.Authority) + str;
                 }
                 Uri firsturl = new Uri(URL);
                 Uri basepath = new Uri(firsturl, "/");
@@ -185,7 +172,7 @@ namespace ZenreRo.com___Email_Grabber
                         str = "";
                     }
                 }
-                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
+                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
                     LB.Items.Add(str);
             }
             LB.EndUpdate();
@@ -204,10 +191,7 @@ namespace ZenreRo.com___Email_Grabber
                 str = m.Groups[1].Value;
                 if (str.StartsWith("/"))
                 {
-                    if (URL.EndsWith("/"))
-                        str = URL.Remove(URL.Length - 1, 1) + str;
-                    else
-                        str = URL + str;
+                    str = new Uri(URL).GetLeftPart(UriPartial.Authority) + str;
                 }
                 Uri firsturl = new Uri(URL);
                 Uri basepath = new Uri(firsturl, "/");
@@ -223,7 +207,7 @@ namespace ZenreRo.com___Email_Grabber
                         str = "";
                     }
                 }
-                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
+                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
                     LB.Items.Add(str);
             }
             LB.EndUpdate();
@@ -242,10 +226,7 @@ namespace ZenreRo.com___Email_Grabber
                 str = m.Groups[1].Value;
                 if (str.StartsWith("/"))
                 {
-                    if (URL.EndsWith("/"))
-                        str = URL.Remove(URL.Length - 1, 1) + str;
-                    else
-                        str = URL + str;
+                    str = new Uri(URL).GetLeftPart(UriPartial.Authority) + str;
                 }
                 Uri firsturl = new Uri(URL);
                 Uri basepath = new Uri(firsturl, "/");
@@ -261,7 +242,7 @@ namespace ZenreRo.com___Email_Grabber
                         str = "";
                     }
                 }
-                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
+                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
                     LB.Items.Add(str);
             }
             LB.EndUpdate();
@@ -280,10 +261,7 @@ namespace ZenreRo.com___Email_Grabber
                 str = m.Groups[1].Value;
                 if (str.StartsWith("/"))
                 {
-                    if (URL.EndsWith("/"))
-                        str = URL.Remove(URL.Length - 1, 1) + str;
-                    else
-                        str = URL + str;
+                    str = new Uri(URL).GetLeftPart(UriPartial.Authority) + str;
                 }
                 Uri firsturl = new Uri(URL);
                 Uri basepath = new Uri(firsturl, "/");
@@ -301,7 +279,7 @@ namespace ZenreRo.com___Email_Grabber
                 }
                 // A link like page.html#top contains #, so it is dropped even though its page lies
                 // on the same site.
-                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
+                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
                     LB.Items.Add(str);
             }
             LB.EndUpdate();
@@ -322,10 +300,7 @@ namespace ZenreRo.com___Email_Grabber
                 str = m.Groups[1].Value;
                 if (str.StartsWith("/"))
                 {
-                    if (URL.EndsWith("/"))
-                        str = URL.Remove(URL.Length - 1, 1) + str;
-                    else
-                        str = URL + str;
+                    str = new Uri(URL).GetLeftPart(UriPartial.Authority) + str;
                 }
                 Uri firsturl = new Uri(URL);
                 Uri basepath = new Uri(firsturl, "/");
@@ -341,7 +316,7 @@ namespace ZenreRo.com___Email_Grabber
                         str = "";
                     }
                 }
-                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
+                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
                     LB.Items.Add(str);
             }
             LB.EndUpdate();
@@ -360,10 +335,7 @@ namespace ZenreRo.com___Email_Grabber
                 str = m.Groups[1].Value;
                 if (str.StartsWith("/"))
                 {
-                    if (URL.EndsWith("/"))
-                        str = URL.Remove(URL.Length - 1, 1) + str;
-                    else
-                        str = URL + str;
+                    str = new Uri(URL).GetLeftPart(UriPartial.Authority) + str;
                 }
                 Uri firsturl = new Uri(URL);
                 Uri basepath = new Uri(firsturl, "/");
@@ -380,7 +352,7 @@ namespace ZenreRo.com___Email_Grabber
                     }
                 }
                 // Items are added in the order their href values occur in HTMLSOURCE.
-                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
+                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
                     LB.Items.Add(str);
             }
             LB.EndUpdate();
@@ -399,10 +371,7 @@ namespace ZenreRo.com___Email_Grabber
                 str = m.Groups[1].Value;
                 if (str.StartsWith("/"))
                 {
-                    if (URL.EndsWith("/"))
-                        str = URL.Remove(URL.Length - 1, 1) + str;
-                    else
-                        str = URL + str;
+                    str = new Uri(URL).GetLeftPart(UriPartial.Authority) + str;
                 }
                 Uri firsturl = new Uri(URL);
                 Uri basepath = new Uri(firsturl, "/");
@@ -420,7 +389,7 @@ namespace ZenreRo.com___Email_Grabber
                 }
                 // A mailto: link resolved above keeps its scheme, so the mailto: test rejects it
                 // even when its address contains the site's host.
-                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
+                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
                     LB.Items.Add(str);
             }
             // Reached only after every match is handled, so the list shows the whole page's links

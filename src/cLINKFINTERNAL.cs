@@ -1,7 +1,7 @@
 /*
  * Scans a page's HTML for anchor tags and keeps only those whose visible text exactly equals one
  * of a fixed set of words, such as contact, staff, about, search, or paging arrows and labels.
- * Each kept href is lowercased and turned into an absolute address using the page URL. It is then
+ * Each kept href is turned into an absolute address using the page URL. It is then
  * added to the given ListBox if it contains the page's host text, is not a mailto or javascript
  * link, and is not already listed. The ListBox is the only state: it is both the output and the
  * record used to skip repeats, so links gathered by earlier calls on other pages are never added
@@ -62,9 +62,7 @@ namespace ZenreRo.com___Email_Grabber
                 write = 'N';
                 // Trimming lets text such as " Contact " still equal an entry of the word list.
                 VALUE = m.Groups["value"].Value.Trim();
-                // Lowercasing here means every link stored is lowercase, and the later scheme,
-                // host, mailto and javascript tests all compare lowercase text.
-                href = m.Groups["href"].Value.ToLower();
+                href = m.Groups["href"].Value;
                 // Comma-separated anchor texts that qualify a link; ">" and "<" cover arrow-style
                 // paging links. Matching is whole-string equality, so "Contact Us Today" or "Staff
                 // Directory" do not qualify.
@@ -85,10 +83,7 @@ namespace ZenreRo.com___Email_Grabber
                     // HREF STARTS WITH SLASH
                     if (href.StartsWith("/"))
                     {
-                        if (URL.EndsWith("/"))
-                            href = URL.Remove(URL.Length - 1, 1) + href;
-                        else
-                            href = URL + href;
+                        href = new Uri(URL).GetLeftPart(UriPartial.Authority) + href;
                     }
 
 
@@ -113,7 +108,7 @@ namespace ZenreRo.com___Email_Grabber
                     // ADDING HREF
 
 
-                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
+                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
                     {
                         for (int x = 0; x < LB.Items.Count; x++)
                         {
@@ -159,7 +154,7 @@ namespace ZenreRo.com___Email_Grabber
                 duplicate = 'N';
                 write = 'N';
                 VALUE = m.Groups["value"].Value.Trim();
-                href = m.Groups["href"].Value.ToLower();
+                href = m.Groups["href"].Value;
                 // Only anchor text equal to one of these comma-separated entries, after trimming
                 // and lowercasing, lets the link through.
                 LINKPATTERN = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
@@ -177,10 +172,7 @@ namespace ZenreRo.com___Email_Grabber
                     // HREF STARTS WITH SLASH
                     if (href.StartsWith("/"))
                     {
-                        if (URL.EndsWith("/"))
-                            href = URL.Remove(URL.Length - 1, 1) + href;
-                        else
-                            href = URL + href;
+                        href = new Uri(URL).GetLeftPart(UriPartial.Authority) + href;
                     }
 
 
@@ -203,7 +195,7 @@ namespace ZenreRo.com___Email_Grabber
                     // ADDING HREF
 
 
-                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
+                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
                     {
                         // The ListBox contents act as the seen-set, so this scan is linear in the
                         // number of links already collected.
@@ -246,7 +238,7 @@ namespace ZenreRo.com___Email_Grabber
                 // Anchor text is trimmed before comparison, but inner markup such as a nested span
                 // stays in it, so such a link fails the word match.
                 VALUE = m.Groups["value"].Value.Trim();
-                href = m.Groups["href"].Value.ToLower();
+                href = m.Groups["href"].Value;
                 LINKPATTERN = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
                 
                 foreach(string LINKPATTERN1 in LINKPATTERN.Split(','))
@@ -262,12 +254,9 @@ namespace ZenreRo.com___Email_Grabber
                     // HREF STARTS WITH SLASH
                     if (href.StartsWith("/"))
                     {
-                        // The href has already been lowercased, so "/Contact.HTML" is joined as
-                        // "/contact.html".
-                        if (URL.EndsWith("/"))
-                            href = URL.Remove(URL.Length - 1, 1) + href;
-                        else
-                            href = URL + href;
+                        // Only the site's scheme and host are kept from URL, so "/Contact.HTML" on
+                        // http://x.com/a/b.html gives http://x.com/Contact.HTML.
+                        href = new Uri(URL).GetLeftPart(UriPartial.Authority) + href;
                     }
 
 
@@ -292,10 +281,10 @@ namespace ZenreRo.com___Email_Grabber
                     // ADDING HREF
 
 
-                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
+                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
                     {
-                        // Strings are compared exactly; because every href is lowercased first,
-                        // addresses differing only in letter case count as the same link.
+                        // Strings are compared exactly, so addresses differing only in letter case
+                        // count as different links.
                         for (int x = 0; x < LB.Items.Count; x++)
                         {
                             if (LB.Items[x].ToString() == href)
@@ -332,7 +321,7 @@ namespace ZenreRo.com___Email_Grabber
                 duplicate = 'N';
                 write = 'N';
                 VALUE = m.Groups["value"].Value.Trim();
-                href = m.Groups["href"].Value.ToLower();
+                href = m.Groups["href"].Value;
                 // The list is rebuilt for every match; its contents are the same each time.
                 LINKPATTERN = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
                 
@@ -349,10 +338,7 @@ namespace ZenreRo.com___Email_Grabber
                     // HREF STARTS WITH SLASH
                     if (href.StartsWith("/"))
                     {
-                        if (URL.EndsWith("/"))
-                            href = URL.Remove(URL.Length - 1, 1) + href;
-                        else
-                            href = URL + href;
+                        href = new Uri(URL).GetLeftPart(UriPartial.Authority) + href;
                     }
 
 
@@ -377,7 +363,7 @@ namespace ZenreRo.com___Email_Grabber
                     // ADDING HREF
 
 
-                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
+                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
                     {
                         // The candidate is added only if no listed item equals it, so repeated
                         // paging links across pages are kept once.
@@ -421,7 +407,7 @@ namespace ZenreRo.com___Email_Grabber
                 duplicate = 'N';
                 write = 'N';
                 VALUE = m.Groups["value"].Value.Trim();
-                href = m.Groups["href"].Value.ToLower();
+                href = m.Groups["href"].Value;
                 LINKPATTERN = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
                 
                 foreach(string LINKPATTERN1 in LINKPATTERN.Split(','))
@@ -438,10 +424,7 @@ namespace ZenreRo.com___Email_Grabber
                     // HREF STARTS WITH SLASH
                     if (href.StartsWith("/"))
                     {
-                        if (URL.EndsWith("/"))
-                            href = URL.Remove(URL.Length - 1, 1) + href;
-                        else
-                            href = URL + href;
+                        href = new Uri(URL).GetLeftPart(UriPartial.Authority) + href;
                     }
 
 
@@ -468,7 +451,7 @@ namespace ZenreRo.com___Email_Grabber
                     // ADDING HREF
 
 
-                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
+                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
                     {
                         for (int x = 0; x < LB.Items.Count; x++)
                         {
@@ -511,7 +494,7 @@ namespace ZenreRo.com___Email_Grabber
                 // The value group is whatever lies between the first '>' after the href and the
                 // next "</a>".
                 VALUE = m.Groups["value"].Value.Trim();
-                href = m.Groups["href"].Value.ToLower();
+                href = m.Groups["href"].Value;
                 LINKPATTERN = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
                 
                 foreach(string LINKPATTERN1 in LINKPATTERN.Split(','))
@@ -529,10 +512,7 @@ namespace ZenreRo.com___Email_Grabber
                     {
                         // A root-relative href is rebuilt from URL here; without this step it
                         // would be resolved against the site root instead.
-                        if (URL.EndsWith("/"))
-                            href = URL.Remove(URL.Length - 1, 1) + href;
-                        else
-                            href = URL + href;
+                        href = new Uri(URL).GetLeftPart(UriPartial.Authority) + href;
                     }
 
 
@@ -544,7 +524,7 @@ namespace ZenreRo.com___Email_Grabber
                         try
                         {
                             // Only hrefs picked by the relative test reach this call; absolute
-                            // "http" hrefs are kept exactly as lowercased.
+                            // "http" hrefs are kept exactly as written.
                             absolute_uri = new Uri(root_uri, href);
                             href = absolute_uri.ToString();
                         }
@@ -557,7 +537,7 @@ namespace ZenreRo.com___Email_Grabber
                     // ADDING HREF
 
 
-                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
+                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
                     {
                         // The scan stops at the first equal item; when none is equal, duplicate
                         // stays 'N'.
@@ -601,7 +581,7 @@ namespace ZenreRo.com___Email_Grabber
                 // A link with empty anchor text, such as an image-only link, trims to "" and never
                 // equals a list entry.
                 VALUE = m.Groups["value"].Value.Trim();
-                href = m.Groups["href"].Value.ToLower();
+                href = m.Groups["href"].Value;
                 LINKPATTERN = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
                 
                 foreach(string LINKPATTERN1 in LINKPATTERN.Split(','))
@@ -619,10 +599,7 @@ namespace ZenreRo.com___Email_Grabber
                     {
                         // The trailing-slash check keeps the join to a single slash between URL
                         // and href.
-                        if (URL.EndsWith("/"))
-                            href = URL.Remove(URL.Length - 1, 1) + href;
-                        else
-                            href = URL + href;
+                        href = new Uri(URL).GetLeftPart(UriPartial.Authority) + href;
                     }
 
 
@@ -647,7 +624,7 @@ namespace ZenreRo.com___Email_Grabber
                     // ADDING HREF
 
 
-                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
+                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
                     {
                         // Checking against every listed item means links added on earlier pages
                         // also block repeats.
@@ -687,7 +664,7 @@ namespace ZenreRo.com___Email_Grabber
                 duplicate = 'N';
                 write = 'N';
                 VALUE = m.Groups["value"].Value.Trim();
-                href = m.Groups["href"].Value.ToLower();
+                href = m.Groups["href"].Value;
                 // Entries are matched whole, so "about" and "about us" are listed separately to
                 // accept both texts.
                 LINKPATTERN = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
@@ -706,10 +683,7 @@ namespace ZenreRo.com___Email_Grabber
                     if (href.StartsWith("/"))
                     {
                         // URL is never modified; only href is rebuilt from it.
-                        if (URL.EndsWith("/"))
-                            href = URL.Remove(URL.Length - 1, 1) + href;
-                        else
-                            href = URL + href;
+                        href = new Uri(URL).GetLeftPart(UriPartial.Authority) + href;
                     }
 
 
@@ -734,7 +708,7 @@ namespace ZenreRo.com___Email_Grabber
                     // ADDING HREF
 
 
-                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
+                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
                     {
                         // With no repeat found, the link is appended; otherwise it is ignored
                         // silently.
@@ -775,7 +749,7 @@ namespace ZenreRo.com___Email_Grabber
                 duplicate = 'N';
                 write = 'N';
                 VALUE = m.Groups["value"].Value.Trim();
-                href = m.Groups["href"].Value.ToLower();
+                href = m.Groups["href"].Value;
                 // Both "contact" and "contacts" are listed because matching needs whole-string
                 // equality.
                 LINKPATTERN = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
@@ -795,10 +769,7 @@ namespace ZenreRo.com___Email_Grabber
                     {
                         // After this join the href begins with the URL's scheme, so the relative
                         // test below is false for it.
-                        if (URL.EndsWith("/"))
-                            href = URL.Remove(URL.Length - 1, 1) + href;
-                        else
-                            href = URL + href;
+                        href = new Uri(URL).GetLeftPart(UriPartial.Authority) + href;
                     }
 
 
@@ -823,7 +794,7 @@ namespace ZenreRo.com___Email_Grabber
                     // ADDING HREF
 
 
-                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
+                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
                     {
                         // Links already present from any earlier call count as repeats, since the
                         // ListBox is never cleared here.
@@ -865,7 +836,7 @@ namespace ZenreRo.com___Email_Grabber
                 // The trimmed anchor text is the only thing that decides whether a link is kept;
                 // the href itself is never checked against the word list.
                 VALUE = m.Groups["value"].Value.Trim();
-                href = m.Groups["href"].Value.ToLower();
+                href = m.Groups["href"].Value;
                 LINKPATTERN = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
                 
                 foreach(string LINKPATTERN1 in LINKPATTERN.Split(','))
@@ -883,10 +854,7 @@ namespace ZenreRo.com___Email_Grabber
                     {
                         // Only an href beginning with "/" is joined here; other forms go to the
                         // Uri resolution below.
-                        if (URL.EndsWith("/"))
-                            href = URL.Remove(URL.Length - 1, 1) + href;
-                        else
-                            href = URL + href;
+                        href = new Uri(URL).GetLeftPart(UriPartial.Authority) + href;
                     }
 
 
@@ -909,7 +877,7 @@ namespace ZenreRo.com___Email_Grabber
                     // ADDING HREF
 
 
-                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
+                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
                     {
                         // New links go to the end of the list after this linear repeat check.
                         for (int x = 0; x < LB.Items.Count; x++)

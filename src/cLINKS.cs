@@ -43,26 +43,18 @@ namespace ZenreRo.com___Email_Grabber
                 // anywhere in it, so "page.html#top" is dropped as well as "#top".
                 if (!(u == "") && !u.Contains("#") && !u.Contains("mailto:") && u != "" && !u.Contains("javascript:"))
                 {
-                    // A link beginning with "/" is joined directly onto the page address as text
-                    // rather than resolved by Uri.
+                    // A link beginning with "/" is joined directly onto the scheme and host of the
+                    // page address as text rather than resolved by Uri.
                     if (u.StartsWith("/"))
                     {
-                        if (URL.EndsWith("/"))
-                        {
-                            u = URL.Remove(URL.Length - 1, 1) + u;
-
-                        }
-                        else
-                        {
-                            u = URL + u;
-                        }
+                        u = new Uri(URL).GetLeftPart(UriPartial.Authority) + u;
                     }
                     // Built for every kept link; if URL is not an absolute address this
                     // constructor throws, and since it is outside the try the exception leaves the
                     // method and later links are not added.
                     Uri baseUri = new Uri(URL);
                     Uri baseRootUri = new Uri(baseUri, "/");
-                    // After the join above, a former "/" link starts with the page address, so
+                    // After the join above, a former "/" link starts with the page's host, so
                     // this branch takes only ".." paths and links not starting with "/" or "http";
                     // values starting with "http", including "https", are kept as written. The
                     // single | and & evaluate every operand but give the same result as || and &&.
@@ -106,15 +98,7 @@ namespace ZenreRo.com___Email_Grabber
                 {
                     if (u.StartsWith("/"))
                     {
-                        if (URL.EndsWith("/"))
-                        {
-                            u = URL.Remove(URL.Length - 1, 1) + u;
-
-                        }
-                        else
-                        {
-                            u = URL + u;
-                        }
+                        u = new Uri(URL).GetLeftPart(UriPartial.Authority) + u;
                     }
                     Uri baseUri = new Uri(URL);
                     Uri baseRootUri = new Uri(baseUri, "/");
@@ -153,15 +137,7 @@ namespace ZenreRo.com___Email_Grabber
                 {
                     if (u.StartsWith("/"))
                     {
-                        if (URL.EndsWith("/"))
-                        {
-                            u = URL.Remove(URL.Length - 1, 1) + u;
-
-                        }
-                        else
-                        {
-                            u = URL + u;
-                        }
+                        u = new Uri(URL).GetLeftPart(UriPartial.Authority) + u;
                     }
                     Uri baseUri = new Uri(URL);
                     Uri baseRootUri = new Uri(baseUri, "/");
@@ -198,15 +174,7 @@ namespace ZenreRo.com___Email_Grabber
                 {
                     if (u.StartsWith("/"))
                     {
-                        if (URL.EndsWith("/"))
-                        {
-                            u = URL.Remove(URL.Length - 1, 1) + u;
-
-                        }
-                        else
-                        {
-                            u = URL + u;
-                        }
+                        u = new Uri(URL).GetLeftPart(UriPartial.Authority) + u;
                     }
                     Uri baseUri = new Uri(URL);
                     Uri baseRootUri = new Uri(baseUri, "/");
@@ -247,15 +215,7 @@ namespace ZenreRo.com___Email_Grabber
                 {
                     if (u.StartsWith("/"))
                     {
-                        if (URL.EndsWith("/"))
-                        {
-                            u = URL.Remove(URL.Length - 1, 1) + u;
-
-                        }
-                        else
-                        {
-                            u = URL + u;
-                        }
+                        u = new Uri(URL).GetLeftPart(UriPartial.Authority) + u;
                     }
                     Uri baseUri = new Uri(URL);
                     Uri baseRootUri = new Uri(baseUri, "/");
@@ -293,15 +253,7 @@ namespace ZenreRo.com___Email_Grabber
                 {
                     if (u.StartsWith("/"))
                     {
-                        if (URL.EndsWith("/"))
-                        {
-                            u = URL.Remove(URL.Length - 1, 1) + u;
-
-                        }
-                        else
-                        {
-                            u = URL + u;
-                        }
+                        u = new Uri(URL).GetLeftPart(UriPartial.Authority) + u;
                     }
                     Uri baseUri = new Uri(URL);
                     Uri baseRootUri = new Uri(baseUri, "/");
@@ -340,15 +292,7 @@ namespace ZenreRo.com___Email_Grabber
                 {
                     if (u.StartsWith("/"))
                     {
-                        if (URL.EndsWith("/"))
-                        {
-                            u = URL.Remove(URL.Length - 1, 1) + u;
-
-                        }
-                        else
-                        {
-                            u = URL + u;
-                        }
+                        u = new Uri(URL).GetLeftPart(UriPartial.Authority) + u;
                     }
                     Uri baseUri = new Uri(URL);
                     Uri baseRootUri = new Uri(baseUri, "/");
@@ -385,15 +329,7 @@ namespace ZenreRo.com___Email_Grabber
                 {
                     if (u.StartsWith("/"))
                     {
-                        if (URL.EndsWith("/"))
-                        {
-                            u = URL.Remove(URL.Length - 1, 1) + u;
-
-                        }
-                        else
-                        {
-                            u = URL + u;
-                        }
+                        u = new Uri(URL).GetLeftPart(UriPartial.Authority) + u;
                     }
                     Uri baseUri = new Uri(URL);
                     Uri baseRootUri = new Uri(baseUri, "/");
@@ -431,15 +367,7 @@ namespace ZenreRo.com___Email_Grabber
                 {
                     if (u.StartsWith("/"))
                     {
-                        if (URL.EndsWith("/"))
-                        {
-                            u = URL.Remove(URL.Length - 1, 1) + u;
-
-                        }
-                        else
-                        {
-                            u = URL + u;
-                        }
+                        u = new Uri(URL).GetLeftPart(UriPartial.Authority) + u;
                     }
                     Uri baseUri = new Uri(URL);
                     Uri baseRootUri = new Uri(baseUri, "/");
@@ -478,15 +406,7 @@ namespace ZenreRo.com___Email_Grabber
                 {
                     if (u.StartsWith("/"))
                     {
-                        if (URL.EndsWith("/"))
-                        {
-                            u = URL.Remove(URL.Length - 1, 1) + u;
-
-                        }
-                        else
-                        {
-                            u = URL + u;
-                        }
+                        u = new Uri(URL).GetLeftPart(UriPartial.Authority) + u;
                     }
                     Uri baseUri = new Uri(URL);
                     Uri baseRootUri = new Uri(baseUri, "/");

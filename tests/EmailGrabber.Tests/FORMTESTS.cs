@@ -125,11 +125,15 @@ namespace ZenreRo.com___Email_Grabber.Tests
         [Fact]
         public void A_WEBSITE_IS_CRAWLED_THROUGH_ITS_OWN_LINKS()
         {
-            HARVEST("Website", "http://www.baeckerei-alpha.de/");
+            HARVEST("Website", "http://www.baeckerei-alpha.de/index.html");
             Assert.Empty(ITEMS("lbPAGES"));
+            // team.html is linked as /team.html, from the site root.
             Assert.Contains("max.weber@baeckerei-alpha.de http://www.baeckerei-alpha.de/team.html", ROWS());
             Assert.Contains("anna.schmidt@baeckerei-alpha.de http://www.baeckerei-alpha.de/about.html", ROWS());
             Assert.DoesNotContain(ROWS(), ROW => ROW.Contains("mill-supplies"));
+            // contact.html links "About us" as /About.html, in its own letter case.
+            HARVEST("Website", "http://www.bread-and-butter.co.uk/");
+            Assert.Contains("tom.baker@bread-and-butter.co.uk http://www.bread-and-butter.co.uk/About.html", ROWS());
         }
 
         [Fact]

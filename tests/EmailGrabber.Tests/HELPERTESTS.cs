@@ -47,7 +47,7 @@ namespace ZenreRo.com___Email_Grabber.Tests
             cLINKS.GRABLINKS1("<a href=\"mailto:a@x.com\">m</a><a href='javascript:go()'>j</a><a href=\"#top\">t</a>" +
                 "<a href=\"/contact.html\">c</a><a href=\"../up.html\">u</a><a href=\"rel.html\">r</a><a href=\"http://other.com/\">o</a>",
                 "http://x.com/dir/page.html", LB);
-            Assert.Equal(new[] { "http://x.com/dir/page.html/contact.html", "http://x.com/up.html", "http://x.com/dir/rel.html", "http://other.com/" }, ITEMS(LB));
+            Assert.Equal(new[] { "http://x.com/contact.html", "http://x.com/up.html", "http://x.com/dir/rel.html", "http://other.com/" }, ITEMS(LB));
         }
 
         [Fact]
@@ -65,7 +65,7 @@ namespace ZenreRo.com___Email_Grabber.Tests
             LB.Items.Add("http://x.com/about.html");
             cLINKFINTERNAL.GRABFINTERNALLINKS1("<a href=\"Contact.HTML\"> Contact </a><a href=\"team.html\">Our team</a>" +
                 "<a href=\"about.html\">About us</a><a href=\"contact.html\">Contact us</a><a href=\"http://other.com/\">next</a>", "http://x.com/", LB);
-            Assert.Equal(new[] { "http://x.com/about.html", "http://x.com/contact.html" }, ITEMS(LB));
+            Assert.Equal(new[] { "http://x.com/about.html", "http://x.com/Contact.HTML", "http://x.com/contact.html" }, ITEMS(LB));
         }
 
         [Fact]
