@@ -16,15 +16,15 @@ namespace ZenreRo.com___Email_Grabber
 
             foreach (Match m in mc)
             {
-                String MYSTRING = m.Groups["value"].Value;
+                String RESULTURL = m.Groups["value"].Value;
 
-                if (!MYSTRING.StartsWith("http://") && !MYSTRING.StartsWith("https://"))
+                if (!RESULTURL.StartsWith("http://") && !RESULTURL.StartsWith("https://"))
                 {
-                    MYSTRING = "http://" + MYSTRING;
+                    RESULTURL = "http://" + RESULTURL;
                 }
 
-                if (!MYSTRING.Contains("youtube") && !MYSTRING.Contains("wiki"))
-                    LB.Items.Add(MYSTRING);
+                if (!RESULTURL.Contains("youtube") && !RESULTURL.Contains("wiki"))
+                    LB.Items.Add(RESULTURL);
             }
 
             LB.EndUpdate();
@@ -39,15 +39,15 @@ namespace ZenreRo.com___Email_Grabber
 
             foreach (Match m in mc)
             {
-                String MYSTRING = m.Groups["value"].Value;
+                String RESULTURL = m.Groups["value"].Value;
 
-                if (!MYSTRING.StartsWith("http://") && !MYSTRING.StartsWith("https://"))
+                if (!RESULTURL.StartsWith("http://") && !RESULTURL.StartsWith("https://"))
                 {
-                    MYSTRING = "http://" + MYSTRING;
+                    RESULTURL = "http://" + RESULTURL;
                 }
 
-                if (!MYSTRING.Contains("youtube") && !MYSTRING.Contains("wiki"))
-                    LB.Items.Add(MYSTRING);
+                if (!RESULTURL.Contains("youtube") && !RESULTURL.Contains("wiki"))
+                    LB.Items.Add(RESULTURL);
             }
 
             LB.EndUpdate();
@@ -62,15 +62,15 @@ namespace ZenreRo.com___Email_Grabber
 
             foreach (Match m in mc)
             {
-                String MYSTRING = m.Groups["value"].Value;
+                String RESULTURL = m.Groups["value"].Value;
 
-                if (!MYSTRING.StartsWith("http://") && !MYSTRING.StartsWith("https://"))
+                if (!RESULTURL.StartsWith("http://") && !RESULTURL.StartsWith("https://"))
                 {
-                    MYSTRING = "http://" + MYSTRING;
+                    RESULTURL = "http://" + RESULTURL;
                 }
 
-                if (!MYSTRING.Contains("youtube") && !MYSTRING.Contains("wiki"))
-                    LB.Items.Add(MYSTRING);
+                if (!RESULTURL.Contains("youtube") && !RESULTURL.Contains("wiki"))
+                    LB.Items.Add(RESULTURL);
             }
 
             LB.EndUpdate();
@@ -85,15 +85,15 @@ namespace ZenreRo.com___Email_Grabber
 
             foreach (Match m in mc)
             {
-                String MYSTRING = m.Groups["value"].Value;
+                String RESULTURL = m.Groups["value"].Value;
 
-                if (!MYSTRING.StartsWith("http://") && !MYSTRING.StartsWith("https://"))
+                if (!RESULTURL.StartsWith("http://") && !RESULTURL.StartsWith("https://"))
                 {
-                    MYSTRING = "http://" + MYSTRING;
+                    RESULTURL = "http://" + RESULTURL;
                 }
 
-                if (!MYSTRING.Contains("youtube") && !MYSTRING.Contains("wiki"))
-                    LB.Items.Add(MYSTRING);
+                if (!RESULTURL.Contains("youtube") && !RESULTURL.Contains("wiki"))
+                    LB.Items.Add(RESULTURL);
             }
 
             LB.EndUpdate();
@@ -108,15 +108,15 @@ namespace ZenreRo.com___Email_Grabber
 
             foreach (Match m in mc)
             {
-                String MYSTRING = m.Groups["value"].Value;
+                String RESULTURL = m.Groups["value"].Value;
 
-                if (!MYSTRING.StartsWith("http://") && !MYSTRING.StartsWith("https://"))
+                if (!RESULTURL.StartsWith("http://") && !RESULTURL.StartsWith("https://"))
                 {
-                    MYSTRING = "http://" + MYSTRING;
+                    RESULTURL = "http://" + RESULTURL;
                 }
 
-                if (!MYSTRING.Contains("youtube") && !MYSTRING.Contains("wiki"))
-                    LB.Items.Add(MYSTRING);
+                if (!RESULTURL.Contains("youtube") && !RESULTURL.Contains("wiki"))
+                    LB.Items.Add(RESULTURL);
             }
 
             LB.EndUpdate();
@@ -131,15 +131,15 @@ namespace ZenreRo.com___Email_Grabber
 
             foreach (Match m in mc)
             {
-                String MYSTRING = m.Groups["value"].Value;
+                String RESULTURL = m.Groups["value"].Value;
 
-                if (!MYSTRING.StartsWith("http://") && !MYSTRING.StartsWith("https://"))
+                if (!RESULTURL.StartsWith("http://") && !RESULTURL.StartsWith("https://"))
                 {
-                    MYSTRING = "http://" + MYSTRING;
+                    RESULTURL = "http://" + RESULTURL;
                 }
 
-                if (!MYSTRING.Contains("youtube") && !MYSTRING.Contains("wiki"))
-                    LB.Items.Add(MYSTRING);
+                if (!RESULTURL.Contains("youtube") && !RESULTURL.Contains("wiki"))
+                    LB.Items.Add(RESULTURL);
             }
 
             LB.EndUpdate();
@@ -154,15 +154,15 @@ namespace ZenreRo.com___Email_Grabber
 
             foreach (Match m in mc)
             {
-                String MYSTRING = m.Groups["value"].Value;
+                String RESULTURL = m.Groups["value"].Value;
 
-                if (!MYSTRING.StartsWith("http://") && !MYSTRING.StartsWith("https://"))
+                if (!RESULTURL.StartsWith("http://") && !RESULTURL.StartsWith("https://"))
                 {
-                    MYSTRING = "http://" + MYSTRING;
+                    RESULTURL = "http://" + RESULTURL;
                 }
 
-                if (!MYSTRING.Contains("youtube") && !MYSTRING.Contains("wiki"))
-                    LB.Items.Add(MYSTRING);
+                if (!RESULTURL.Contains("youtube") && !RESULTURL.Contains("wiki"))
+                    LB.Items.Add(RESULTURL);
             }
 
             LB.EndUpdate();
@@ -177,15 +177,15 @@ namespace ZenreRo.com___Email_Grabber
 
             foreach (Match m in mc)
             {
-                String MYSTRING = m.Groups["value"].Value;
+                String RESULTURL = m.Groups["value"].Value;
 
-                if (!MYSTRING.StartsWith("http://") && !MYSTRING.StartsWith("https://"))
+                if (!RESULTURL.StartsWith("http://") && !RESULTURL.StartsWith("https://"))
                 {
-                    MYSTRING = "http://" + MYSTRING;
+                    RESULTURL = "http://" + RESULTURL;
                 }
 
-                if (!MYSTRING.Contains("youtube") && !MYSTRING.Contains("wiki"))
-                    LB.Items.Add(MYSTRING);
+                if (!RESULTURL.Contains("youtube") && !RESULTURL.Contains("wiki"))
+                    LB.Items.Add(RESULTURL);
             }
 
             LB.EndUpdate();
@@ -200,15 +200,15 @@ namespace ZenreRo.com___Email_Grabber
 
             foreach (Match m in mc)
             {
-                String MYSTRING = m.Groups["value"].Value;
+                String RESULTURL = m.Groups["value"].Value;
 
-                if (!MYSTRING.StartsWith("http://") && !MYSTRING.StartsWith("https://"))
+                if (!RESULTURL.StartsWith("http://") && !RESULTURL.StartsWith("https://"))
                 {
-                    MYSTRING = "http://" + MYSTRING;
+                    RESULTURL = "http://" + RESULTURL;
                 }
 
-                if (!MYSTRING.Contains("youtube") && !MYSTRING.Contains("wiki"))
-                    LB.Items.Add(MYSTRING);
+                if (!RESULTURL.Contains("youtube") && !RESULTURL.Contains("wiki"))
+                    LB.Items.Add(RESULTURL);
             }
 
             LB.EndUpdate();
@@ -223,15 +223,15 @@ namespace ZenreRo.com___Email_Grabber
 
             foreach (Match m in mc)
             {
-                String MYSTRING = m.Groups["value"].Value;
+                String RESULTURL = m.Groups["value"].Value;
 
-                if (!MYSTRING.StartsWith("http://") && !MYSTRING.StartsWith("https://"))
+                if (!RESULTURL.StartsWith("http://") && !RESULTURL.StartsWith("https://"))
                 {
-                    MYSTRING = "http://" + MYSTRING;
+                    RESULTURL = "http://" + RESULTURL;
                 }
 
-                if (!MYSTRING.Contains("youtube") && !MYSTRING.Contains("wiki"))
-                    LB.Items.Add(MYSTRING);
+                if (!RESULTURL.Contains("youtube") && !RESULTURL.Contains("wiki"))
+                    LB.Items.Add(RESULTURL);
             }
 
             LB.EndUpdate();
