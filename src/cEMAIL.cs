@@ -28,33 +28,33 @@ namespace ZenreRo.com___Email_Grabber
         // GRAB EMAIL PATTERN 1
         public static int GRABEMAIL1(String HTMLSOURCE, String URL, ListView LV)
         {
-            // dc makes BeginUpdate run only once, on the first match; it becomes 'N' after that.
-            char dc = 'Y';
+            // firstmatch makes BeginUpdate run only once, on the first match; it becomes 'N' after that.
+            char firstmatch = 'Y';
             // Counts rows added by this call, which is the return value.
             int totcount = 0;
             // Starts as "***", which the pattern can never produce, so the first match is never
             // treated as a repeat.
-            String tester = "***";
+            String lastmatch = "***";
             String pattern = @"\b[A-Z0-9._-]+@[A-Z0-9][A-Z0-9.-]{0,61}[A-Z0-9]\.[A-Z.]{2,6}\b";
             MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
             foreach (Match m in ms)
             {
-                if (dc == 'Y')
+                if (firstmatch == 'Y')
                     LV.BeginUpdate();
                 // Adds only when the match differs from the previous one and the list holds fewer
                 // than frmMAIN.LIMIT rows. Matches a, a, b, a add the rows a, b, a. Rows from
                 // earlier pages count toward the cap.
-                if ((tester != m.ToString()) && (LV.Items.Count <frmMAIN.LIMIT))
+                if ((lastmatch != m.ToString()) && (LV.Items.Count <frmMAIN.LIMIT))
                 {
                     ListViewItem LVI = LV.Items.Add(m.ToString());
                     // The page URL is the second column, recording where the address was found.
                     LVI.SubItems.Add(URL);
                     totcount++;
                 }
-                // tester is updated for every match, added or not, so the repeat test always
+                // lastmatch is updated for every match, added or not, so the repeat test always
                 // compares with the immediately preceding match.
-                tester = m.ToString();
-                dc = 'N';
+                lastmatch = m.ToString();
+                firstmatch = 'N';
             }
             // EndUpdate runs whether or not any match was found.
             LV.EndUpdate();
@@ -64,25 +64,25 @@ namespace ZenreRo.com___Email_Grabber
         // GRAB EMAIL PATTERN 2
         public static int GRABEMAIL2(String HTMLSOURCE, String URL, ListView LV)
         {
-            // Same code as GRABEMAIL1; dc limits BeginUpdate to the first match.
-            char dc = 'Y';
+            // Same code as GRABEMAIL1; firstmatch limits BeginUpdate to the first match.
+            char firstmatch = 'Y';
             int totcount = 0;
-            String tester = "***";
+            String lastmatch = "***";
             String pattern = @"\b[A-Z0-9._-]+@[A-Z0-9][A-Z0-9.-]{0,61}[A-Z0-9]\.[A-Z.]{2,6}\b";
             MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
             foreach (Match m in ms)
             {
-                if (dc == 'Y')
+                if (firstmatch == 'Y')
                     LV.BeginUpdate();
                 // Rows are added only while the ListView has fewer than frmMAIN.LIMIT items.
-                if ((tester != m.ToString()) && (LV.Items.Count < frmMAIN.LIMIT))
+                if ((lastmatch != m.ToString()) && (LV.Items.Count < frmMAIN.LIMIT))
                 {
                     ListViewItem LVI = LV.Items.Add(m.ToString());
                     LVI.SubItems.Add(URL);
                     totcount++;
                 }
-                tester = m.ToString();
-                dc = 'N';
+                lastmatch = m.ToString();
+                firstmatch = 'N';
             }
             LV.EndUpdate();
             return totcount;
@@ -90,25 +90,25 @@ namespace ZenreRo.com___Email_Grabber
         // GRAB EMAIL PATTERN 3
         public static int GRABEMAIL3(String HTMLSOURCE, String URL, ListView LV)
         {
-            char dc = 'Y';
+            char firstmatch = 'Y';
             int totcount = 0;
-            String tester = "***";
+            String lastmatch = "***";
             String pattern = @"\b[A-Z0-9._-]+@[A-Z0-9][A-Z0-9.-]{0,61}[A-Z0-9]\.[A-Z.]{2,6}\b";
             MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
             foreach (Match m in ms)
             {
-                if (dc == 'Y')
+                if (firstmatch == 'Y')
                     LV.BeginUpdate();
                 // A repeat separated by another address is added again.
-                if ((tester != m.ToString()) && (LV.Items.Count < frmMAIN.LIMIT))
+                if ((lastmatch != m.ToString()) && (LV.Items.Count < frmMAIN.LIMIT))
                 {
                     ListViewItem LVI = LV.Items.Add(m.ToString());
                     LVI.SubItems.Add(URL);
                     totcount++;
                 }
-                // tester holds the previous match's text for the next comparison.
-                tester = m.ToString();
-                dc = 'N';
+                // lastmatch holds the previous match's text for the next comparison.
+                lastmatch = m.ToString();
+                firstmatch = 'N';
             }
             LV.EndUpdate();
             return totcount;
@@ -117,25 +117,25 @@ namespace ZenreRo.com___Email_Grabber
         // GRAB EMAIL PATTERN 4
         public static int GRABEMAIL4(String HTMLSOURCE, String URL, ListView LV)
         {
-            char dc = 'Y';
+            char firstmatch = 'Y';
             int totcount = 0;
-            String tester = "***";
+            String lastmatch = "***";
             String pattern = @"\b[A-Z0-9._-]+@[A-Z0-9][A-Z0-9.-]{0,61}[A-Z0-9]\.[A-Z.]{2,6}\b";
             MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
             foreach (Match m in ms)
             {
-                if (dc == 'Y')
+                if (firstmatch == 'Y')
                     LV.BeginUpdate();
                 // Same rule as GRABEMAIL1: a consecutive repeat is skipped, and the row cap
                 // applies across all pages.
-                if ((tester != m.ToString()) && (LV.Items.Count < frmMAIN.LIMIT))
+                if ((lastmatch != m.ToString()) && (LV.Items.Count < frmMAIN.LIMIT))
                 {
                     ListViewItem LVI = LV.Items.Add(m.ToString());
                     LVI.SubItems.Add(URL);
                     totcount++;
                 }
-                tester = m.ToString();
-                dc = 'N';
+                lastmatch = m.ToString();
+                firstmatch = 'N';
             }
             LV.EndUpdate();
             return totcount;
@@ -144,23 +144,23 @@ namespace ZenreRo.com___Email_Grabber
         // GRAB EMAIL PATTERN 5
         public static int GRABEMAIL5(String HTMLSOURCE, String URL, ListView LV)
         {
-            char dc = 'Y';
+            char firstmatch = 'Y';
             int totcount = 0;
-            String tester = "***";
+            String lastmatch = "***";
             String pattern = @"\b[A-Z0-9._-]+@[A-Z0-9][A-Z0-9.-]{0,61}[A-Z0-9]\.[A-Z.]{2,6}\b";
             MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
             foreach (Match m in ms)
             {
-                if (dc == 'Y')
+                if (firstmatch == 'Y')
                     LV.BeginUpdate();
-                if ((tester != m.ToString()) && (LV.Items.Count < frmMAIN.LIMIT))
+                if ((lastmatch != m.ToString()) && (LV.Items.Count < frmMAIN.LIMIT))
                 {
                     ListViewItem LVI = LV.Items.Add(m.ToString());
                     LVI.SubItems.Add(URL);
                     totcount++;
                 }
-                tester = m.ToString();
-                dc = 'N';
+                lastmatch = m.ToString();
+                firstmatch = 'N';
             }
             LV.EndUpdate();
             return totcount;
@@ -169,23 +169,23 @@ namespace ZenreRo.com___Email_Grabber
         // GRAB EMAIL PATTERN 6
         public static int GRABEMAIL6(String HTMLSOURCE, String URL, ListView LV)
         {
-            char dc = 'Y';
+            char firstmatch = 'Y';
             int totcount = 0;
-            String tester = "***";
+            String lastmatch = "***";
             String pattern = @"\b[A-Z0-9._-]+@[A-Z0-9][A-Z0-9.-]{0,61}[A-Z0-9]\.[A-Z.]{2,6}\b";
             MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
             foreach (Match m in ms)
             {
-                if (dc == 'Y')
+                if (firstmatch == 'Y')
                     LV.BeginUpdate();
-                if ((tester != m.ToString()) && (LV.Items.Count < frmMAIN.LIMIT))
+                if ((lastmatch != m.ToString()) && (LV.Items.Count < frmMAIN.LIMIT))
                 {
                     ListViewItem LVI = LV.Items.Add(m.ToString());
                     LVI.SubItems.Add(URL);
                     totcount++;
                 }
-                tester = m.ToString();
-                dc = 'N';
+                lastmatch = m.ToString();
+                firstmatch = 'N';
             }
             LV.EndUpdate();
             return totcount;
@@ -194,24 +194,24 @@ namespace ZenreRo.com___Email_Grabber
         // GRAB EMAIL PATTERN 7
         public static int GRABEMAIL7(String HTMLSOURCE, String URL, ListView LV)
         {
-            char dc = 'Y';
+            char firstmatch = 'Y';
             int totcount = 0;
-            String tester = "***";
+            String lastmatch = "***";
             String pattern = @"\b[A-Z0-9._-]+@[A-Z0-9][A-Z0-9.-]{0,61}[A-Z0-9]\.[A-Z.]{2,6}\b";
             MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
             foreach (Match m in ms)
             {
-                if (dc == 'Y')
+                if (firstmatch == 'Y')
                     LV.BeginUpdate();
-                if ((tester != m.ToString()) && (LV.Items.Count < frmMAIN.LIMIT))
+                if ((lastmatch != m.ToString()) && (LV.Items.Count < frmMAIN.LIMIT))
                 {
                     ListViewItem LVI = LV.Items.Add(m.ToString());
                     LVI.SubItems.Add(URL);
                     totcount++;
                 }
                 // Even a skipped match becomes the new comparison value.
-                tester = m.ToString();
-                dc = 'N';
+                lastmatch = m.ToString();
+                firstmatch = 'N';
             }
             LV.EndUpdate();
             return totcount;
@@ -220,23 +220,23 @@ namespace ZenreRo.com___Email_Grabber
         // GRAB EMAIL PATTERN 8
         public static int GRABEMAIL8(String HTMLSOURCE, String URL, ListView LV)
         {
-            char dc = 'Y';
+            char firstmatch = 'Y';
             int totcount = 0;
-            String tester = "***";
+            String lastmatch = "***";
             String pattern = @"\b[A-Z0-9._-]+@[A-Z0-9][A-Z0-9.-]{0,61}[A-Z0-9]\.[A-Z.]{2,6}\b";
             MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
             foreach (Match m in ms)
             {
-                if (dc == 'Y')
+                if (firstmatch == 'Y')
                     LV.BeginUpdate();
-                if ((tester != m.ToString()) && (LV.Items.Count < frmMAIN.LIMIT))
+                if ((lastmatch != m.ToString()) && (LV.Items.Count < frmMAIN.LIMIT))
                 {
                     ListViewItem LVI = LV.Items.Add(m.ToString());
                     LVI.SubItems.Add(URL);
                     totcount++;
                 }
-                tester = m.ToString();
-                dc = 'N';
+                lastmatch = m.ToString();
+                firstmatch = 'N';
             }
             LV.EndUpdate();
             return totcount;
@@ -245,24 +245,24 @@ namespace ZenreRo.com___Email_Grabber
         // GRAB EMAIL PATTERN 9
         public static int GRABEMAIL9(String HTMLSOURCE, String URL, ListView LV)
         {
-            char dc = 'Y';
+            char firstmatch = 'Y';
             int totcount = 0;
-            String tester = "***";
+            String lastmatch = "***";
             String pattern = @"\b[A-Z0-9._-]+@[A-Z0-9][A-Z0-9.-]{0,61}[A-Z0-9]\.[A-Z.]{2,6}\b";
             MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
             foreach (Match m in ms)
             {
-                if (dc == 'Y')
+                if (firstmatch == 'Y')
                     LV.BeginUpdate();
-                if ((tester != m.ToString()) && (LV.Items.Count < frmMAIN.LIMIT))
+                if ((lastmatch != m.ToString()) && (LV.Items.Count < frmMAIN.LIMIT))
                 {
                     ListViewItem LVI = LV.Items.Add(m.ToString());
                     LVI.SubItems.Add(URL);
                     // Returned by the method as the number of rows this page contributed.
                     totcount++;
                 }
-                tester = m.ToString();
-                dc = 'N';
+                lastmatch = m.ToString();
+                firstmatch = 'N';
             }
             LV.EndUpdate();
             return totcount;
@@ -271,23 +271,23 @@ namespace ZenreRo.com___Email_Grabber
         // GRAB EMAIL PATTERN 10
         public static int GRABEMAIL10(String HTMLSOURCE, String URL, ListView LV)
         {
-            char dc = 'Y';
+            char firstmatch = 'Y';
             int totcount = 0;
-            String tester = "***";
+            String lastmatch = "***";
             String pattern = @"\b[A-Z0-9._-]+@[A-Z0-9][A-Z0-9.-]{0,61}[A-Z0-9]\.[A-Z.]{2,6}\b";
             MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
             foreach (Match m in ms)
             {
-                if (dc == 'Y')
+                if (firstmatch == 'Y')
                     LV.BeginUpdate();
-                if ((tester != m.ToString()) && (LV.Items.Count < frmMAIN.LIMIT))
+                if ((lastmatch != m.ToString()) && (LV.Items.Count < frmMAIN.LIMIT))
                 {
                     ListViewItem LVI = LV.Items.Add(m.ToString());
                     LVI.SubItems.Add(URL);
                     totcount++;
                 }
-                tester = m.ToString();
-                dc = 'N';
+                lastmatch = m.ToString();
+                firstmatch = 'N';
             }
             // Closes the update block for this call, even when nothing was added.
             LV.EndUpdate();
