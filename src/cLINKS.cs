@@ -29,54 +29,53 @@ namespace ZenreRo.com___Email_Grabber
             // Because IgnoreCase is passed, "HREF=" matches too. Unquoted values such as
             // href=page.html are not matched, and an empty value like href="" gives an empty
             // capture.
-            string pattern1 = "href=['\"\\\\](?<link>[^'\"\\\\]*)";
+            string pattern = "href=['\"\\\\](?<link>[^'\"\\\\]*)";
 
             //Regex.Matches will return all occurrences Match upon searching the string with the regular expression
-            MatchCollection m = Regex.Matches(HTMLSOURCE, pattern1, RegexOptions.IgnoreCase);
+            MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
             // Reused for each match; holds the link while it is filtered and rewritten.
-            string u;
-            foreach (Match n in m)
+            string link;
+            foreach (Match m in ms)
             {
                 // The pattern has no unnamed groups, so group 1 is the named group link.
-                u = n.Groups[1].Value;
+                link = m.Groups[1].Value;
                 // Skips empty captures and any value containing "#", "mailto:" or "javascript:"
                 // anywhere in it, so "page.html#top" is dropped as well as "#top".
-                if (!(u == "") && !u.Contains("#") && !u.Contains("mailto:") && u != "" && !u.Contains("javascript:"))
+                if (!(link == "") && !link.Contains("#") && !link.Contains("mailto:") && link != "" && !link.Contains("javascript:"))
                 {
                     // A link beginning with "/" is joined directly onto the scheme and host of the
                     // page address as text rather than resolved by Uri.
-                    if (u.StartsWith("/"))
+                    if (link.StartsWith("/"))
                     {
-                        u = new Uri(URL).GetLeftPart(UriPartial.Authority) + u;
+                        link = new Uri(URL).GetLeftPart(UriPartial.Authority) + link;
                     }
                     // Built for every kept link; if URL is not an absolute address this
                     // constructor throws, and since it is outside the try the exception leaves the
                     // method and later links are not added.
                     Uri baseUri = new Uri(URL);
-                    Uri baseRootUri = new Uri(baseUri, "/");
                     // After the join above, a former "/" link starts with the page's host, so
                     // this branch takes only ".." paths and links not starting with "/" or "http";
                     // values starting with "http", including "https", are kept as written. The
                     // single | and & evaluate every operand but give the same result as || and &&.
-                    if (u.StartsWith("..") | (!u.StartsWith("/") & !u.StartsWith("http")))
+                    if (link.StartsWith("..") | (!link.StartsWith("/") & !link.StartsWith("http")))
                     {
                         try
                         {
-                            Uri absoluteUri = new Uri(baseUri, u);
-                            u = absoluteUri.ToString();
+                            Uri absoluteUri = new Uri(baseUri, link);
+                            link = absoluteUri.ToString();
                         }
                         catch
                         {
                             // A value the Uri constructor rejects becomes an empty string, which
                             // the next step still adds to the list.
-                            u = "";
+                            link = "";
                         }
                     }
 
                     // No duplicate check is made, so a link found twice appears twice, and entries
                     // from earlier calls stay in the list. As a Windows Forms control, LB must be
                     // used from the thread that created it.
-                    LB.Items.Add(u);
+                    LB.Items.Add(link);
                 }
             }
         }
@@ -86,37 +85,36 @@ namespace ZenreRo.com___Email_Grabber
         /// </summary>
         public static void GRABLINKS2(string HTMLSOURCE, string URL, ListBox LB)
         {
-            string pattern1 = "href=['\"\\\\](?<link>[^'\"\\\\]*)";
+            string pattern = "href=['\"\\\\](?<link>[^'\"\\\\]*)";
 
             //Regex.Matches will return all occurrences Match upon searching the string with the regular expression
-            MatchCollection m = Regex.Matches(HTMLSOURCE, pattern1, RegexOptions.IgnoreCase);
-            string u;
-            foreach (Match n in m)
+            MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
+            string link;
+            foreach (Match m in ms)
             {
-                u = n.Groups[1].Value;
-                if (!(u == "") && !u.Contains("#") && !u.Contains("mailto:") && u != "" && !u.Contains("javascript:"))
+                link = m.Groups[1].Value;
+                if (!(link == "") && !link.Contains("#") && !link.Contains("mailto:") && link != "" && !link.Contains("javascript:"))
                 {
-                    if (u.StartsWith("/"))
+                    if (link.StartsWith("/"))
                     {
-                        u = new Uri(URL).GetLeftPart(UriPartial.Authority) + u;
+                        link = new Uri(URL).GetLeftPart(UriPartial.Authority) + link;
                     }
                     Uri baseUri = new Uri(URL);
-                    Uri baseRootUri = new Uri(baseUri, "/");
-                    if (u.StartsWith("..") | (!u.StartsWith("/") & !u.StartsWith("http")))
+                    if (link.StartsWith("..") | (!link.StartsWith("/") & !link.StartsWith("http")))
                     {
                         try
                         {
-                            Uri absoluteUri = new Uri(baseUri, u);
-                            u = absoluteUri.ToString();
+                            Uri absoluteUri = new Uri(baseUri, link);
+                            link = absoluteUri.ToString();
                         }
                         catch
                         {
-                            u = "";
+                            link = "";
                         }
                     }
                     // Each link that passes the filter adds exactly one entry, possibly empty, to
                     // LB.
-                    LB.Items.Add(u);
+                    LB.Items.Add(link);
                 }
             }
         }
@@ -125,35 +123,34 @@ namespace ZenreRo.com___Email_Grabber
         /// </summary>
         public static void GRABLINKS3(string HTMLSOURCE, string URL, ListBox LB)
         {
-            string pattern1 = "href=['\"\\\\](?<link>[^'\"\\\\]*)";
+            string pattern = "href=['\"\\\\](?<link>[^'\"\\\\]*)";
 
             //Regex.Matches will return all occurrences Match upon searching the string with the regular expression
-            MatchCollection m = Regex.Matches(HTMLSOURCE, pattern1, RegexOptions.IgnoreCase);
-            string u;
-            foreach (Match n in m)
+            MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
+            string link;
+            foreach (Match m in ms)
             {
-                u = n.Groups[1].Value;
-                if (!(u == "") && !u.Contains("#") && !u.Contains("mailto:") && u != "" && !u.Contains("javascript:"))
+                link = m.Groups[1].Value;
+                if (!(link == "") && !link.Contains("#") && !link.Contains("mailto:") && link != "" && !link.Contains("javascript:"))
                 {
-                    if (u.StartsWith("/"))
+                    if (link.StartsWith("/"))
                     {
-                        u = new Uri(URL).GetLeftPart(UriPartial.Authority) + u;
+                        link = new Uri(URL).GetLeftPart(UriPartial.Authority) + link;
                     }
                     Uri baseUri = new Uri(URL);
-                    Uri baseRootUri = new Uri(baseUri, "/");
-                    if (u.StartsWith("..") | (!u.StartsWith("/") & !u.StartsWith("http")))
+                    if (link.StartsWith("..") | (!link.StartsWith("/") & !link.StartsWith("http")))
                     {
                         try
                         {
-                            Uri absoluteUri = new Uri(baseUri, u);
-                            u = absoluteUri.ToString();
+                            Uri absoluteUri = new Uri(baseUri, link);
+                            link = absoluteUri.ToString();
                         }
                         catch
                         {
-                            u = "";
+                            link = "";
                         }
                     }
-                    LB.Items.Add(u);
+                    LB.Items.Add(link);
                 }
             }
         }
@@ -162,37 +159,36 @@ namespace ZenreRo.com___Email_Grabber
         /// </summary>
         public static void GRABLINKS4(string HTMLSOURCE, string URL, ListBox LB)
         {
-            string pattern1 = "href=['\"\\\\](?<link>[^'\"\\\\]*)";
+            string pattern = "href=['\"\\\\](?<link>[^'\"\\\\]*)";
 
             //Regex.Matches will return all occurrences Match upon searching the string with the regular expression
-            MatchCollection m = Regex.Matches(HTMLSOURCE, pattern1, RegexOptions.IgnoreCase);
-            string u;
-            foreach (Match n in m)
+            MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
+            string link;
+            foreach (Match m in ms)
             {
-                u = n.Groups[1].Value;
-                if (!(u == "") && !u.Contains("#") && !u.Contains("mailto:") && u != "" && !u.Contains("javascript:"))
+                link = m.Groups[1].Value;
+                if (!(link == "") && !link.Contains("#") && !link.Contains("mailto:") && link != "" && !link.Contains("javascript:"))
                 {
-                    if (u.StartsWith("/"))
+                    if (link.StartsWith("/"))
                     {
-                        u = new Uri(URL).GetLeftPart(UriPartial.Authority) + u;
+                        link = new Uri(URL).GetLeftPart(UriPartial.Authority) + link;
                     }
                     Uri baseUri = new Uri(URL);
-                    Uri baseRootUri = new Uri(baseUri, "/");
-                    if (u.StartsWith("..") | (!u.StartsWith("/") & !u.StartsWith("http")))
+                    if (link.StartsWith("..") | (!link.StartsWith("/") & !link.StartsWith("http")))
                     {
                         // Because every exception type is caught, any failure in resolving or
                         // converting the link yields an empty entry instead of stopping the loop.
                         try
                         {
-                            Uri absoluteUri = new Uri(baseUri, u);
-                            u = absoluteUri.ToString();
+                            Uri absoluteUri = new Uri(baseUri, link);
+                            link = absoluteUri.ToString();
                         }
                         catch
                         {
-                            u = "";
+                            link = "";
                         }
                     }
-                    LB.Items.Add(u);
+                    LB.Items.Add(link);
                 }
             }
         }
@@ -201,37 +197,36 @@ namespace ZenreRo.com___Email_Grabber
         /// </summary>
         public static void GRABLINKS5(string HTMLSOURCE, string URL, ListBox LB)
         {
-            string pattern1 = "href=['\"\\\\](?<link>[^'\"\\\\]*)";
+            string pattern = "href=['\"\\\\](?<link>[^'\"\\\\]*)";
 
             //Regex.Matches will return all occurrences Match upon searching the string with the regular expression
-            MatchCollection m = Regex.Matches(HTMLSOURCE, pattern1, RegexOptions.IgnoreCase);
-            string u;
-            foreach (Match n in m)
+            MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
+            string link;
+            foreach (Match m in ms)
             {
                 // Group.Value is never null, so the Contains and StartsWith checks below can run
                 // on it without a null test.
-                u = n.Groups[1].Value;
-                if (!(u == "") && !u.Contains("#") && !u.Contains("mailto:") && u != "" && !u.Contains("javascript:"))
+                link = m.Groups[1].Value;
+                if (!(link == "") && !link.Contains("#") && !link.Contains("mailto:") && link != "" && !link.Contains("javascript:"))
                 {
-                    if (u.StartsWith("/"))
+                    if (link.StartsWith("/"))
                     {
-                        u = new Uri(URL).GetLeftPart(UriPartial.Authority) + u;
+                        link = new Uri(URL).GetLeftPart(UriPartial.Authority) + link;
                     }
                     Uri baseUri = new Uri(URL);
-                    Uri baseRootUri = new Uri(baseUri, "/");
-                    if (u.StartsWith("..") | (!u.StartsWith("/") & !u.StartsWith("http")))
+                    if (link.StartsWith("..") | (!link.StartsWith("/") & !link.StartsWith("http")))
                     {
                         try
                         {
-                            Uri absoluteUri = new Uri(baseUri, u);
-                            u = absoluteUri.ToString();
+                            Uri absoluteUri = new Uri(baseUri, link);
+                            link = absoluteUri.ToString();
                         }
                         catch
                         {
-                            u = "";
+                            link = "";
                         }
                     }
-                    LB.Items.Add(u);
+                    LB.Items.Add(link);
                 }
             }
         }
@@ -241,35 +236,34 @@ namespace ZenreRo.com___Email_Grabber
         /// </summary>
         public static void GRABLINKS6(string HTMLSOURCE, string URL, ListBox LB)
         {
-            string pattern1 = "href=['\"\\\\](?<link>[^'\"\\\\]*)";
+            string pattern = "href=['\"\\\\](?<link>[^'\"\\\\]*)";
 
             //Regex.Matches will return all occurrences Match upon searching the string with the regular expression
-            MatchCollection m = Regex.Matches(HTMLSOURCE, pattern1, RegexOptions.IgnoreCase);
-            string u;
-            foreach (Match n in m)
+            MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
+            string link;
+            foreach (Match m in ms)
             {
-                u = n.Groups[1].Value;
-                if (!(u == "") && !u.Contains("#") && !u.Contains("mailto:") && u != "" && !u.Contains("javascript:"))
+                link = m.Groups[1].Value;
+                if (!(link == "") && !link.Contains("#") && !link.Contains("mailto:") && link != "" && !link.Contains("javascript:"))
                 {
-                    if (u.StartsWith("/"))
+                    if (link.StartsWith("/"))
                     {
-                        u = new Uri(URL).GetLeftPart(UriPartial.Authority) + u;
+                        link = new Uri(URL).GetLeftPart(UriPartial.Authority) + link;
                     }
                     Uri baseUri = new Uri(URL);
-                    Uri baseRootUri = new Uri(baseUri, "/");
-                    if (u.StartsWith("..") | (!u.StartsWith("/") & !u.StartsWith("http")))
+                    if (link.StartsWith("..") | (!link.StartsWith("/") & !link.StartsWith("http")))
                     {
                         try
                         {
-                            Uri absoluteUri = new Uri(baseUri, u);
-                            u = absoluteUri.ToString();
+                            Uri absoluteUri = new Uri(baseUri, link);
+                            link = absoluteUri.ToString();
                         }
                         catch
                         {
-                            u = "";
+                            link = "";
                         }
                     }
-                    LB.Items.Add(u);
+                    LB.Items.Add(link);
                 }
             }
         }
@@ -278,37 +272,36 @@ namespace ZenreRo.com___Email_Grabber
         /// </summary>
         public static void GRABLINKS7(string HTMLSOURCE, string URL, ListBox LB)
         {
-            string pattern1 = "href=['\"\\\\](?<link>[^'\"\\\\]*)";
+            string pattern = "href=['\"\\\\](?<link>[^'\"\\\\]*)";
 
             //Regex.Matches will return all occurrences Match upon searching the string with the regular expression
-            MatchCollection m = Regex.Matches(HTMLSOURCE, pattern1, RegexOptions.IgnoreCase);
-            string u;
-            foreach (Match n in m)
+            MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
+            string link;
+            foreach (Match m in ms)
             {
-                u = n.Groups[1].Value;
+                link = m.Groups[1].Value;
                 // The filter tests plain substrings, so a path such as "/help#faq" is dropped
                 // along with pure anchors.
-                if (!(u == "") && !u.Contains("#") && !u.Contains("mailto:") && u != "" && !u.Contains("javascript:"))
+                if (!(link == "") && !link.Contains("#") && !link.Contains("mailto:") && link != "" && !link.Contains("javascript:"))
                 {
-                    if (u.StartsWith("/"))
+                    if (link.StartsWith("/"))
                     {
-                        u = new Uri(URL).GetLeftPart(UriPartial.Authority) + u;
+                        link = new Uri(URL).GetLeftPart(UriPartial.Authority) + link;
                     }
                     Uri baseUri = new Uri(URL);
-                    Uri baseRootUri = new Uri(baseUri, "/");
-                    if (u.StartsWith("..") | (!u.StartsWith("/") & !u.StartsWith("http")))
+                    if (link.StartsWith("..") | (!link.StartsWith("/") & !link.StartsWith("http")))
                     {
                         try
                         {
-                            Uri absoluteUri = new Uri(baseUri, u);
-                            u = absoluteUri.ToString();
+                            Uri absoluteUri = new Uri(baseUri, link);
+                            link = absoluteUri.ToString();
                         }
                         catch
                         {
-                            u = "";
+                            link = "";
                         }
                     }
-                    LB.Items.Add(u);
+                    LB.Items.Add(link);
                 }
             }
         }
@@ -317,36 +310,35 @@ namespace ZenreRo.com___Email_Grabber
         /// </summary>
         public static void GRABLINKS8(string HTMLSOURCE, string URL, ListBox LB)
         {
-            string pattern1 = "href=['\"\\\\](?<link>[^'\"\\\\]*)";
+            string pattern = "href=['\"\\\\](?<link>[^'\"\\\\]*)";
 
             //Regex.Matches will return all occurrences Match upon searching the string with the regular expression
-            MatchCollection m = Regex.Matches(HTMLSOURCE, pattern1, RegexOptions.IgnoreCase);
-            string u;
-            foreach (Match n in m)
+            MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
+            string link;
+            foreach (Match m in ms)
             {
-                u = n.Groups[1].Value;
-                if (!(u == "") && !u.Contains("#") && !u.Contains("mailto:") && u != "" && !u.Contains("javascript:"))
+                link = m.Groups[1].Value;
+                if (!(link == "") && !link.Contains("#") && !link.Contains("mailto:") && link != "" && !link.Contains("javascript:"))
                 {
-                    if (u.StartsWith("/"))
+                    if (link.StartsWith("/"))
                     {
-                        u = new Uri(URL).GetLeftPart(UriPartial.Authority) + u;
+                        link = new Uri(URL).GetLeftPart(UriPartial.Authority) + link;
                     }
                     Uri baseUri = new Uri(URL);
-                    Uri baseRootUri = new Uri(baseUri, "/");
-                    if (u.StartsWith("..") | (!u.StartsWith("/") & !u.StartsWith("http")))
+                    if (link.StartsWith("..") | (!link.StartsWith("/") & !link.StartsWith("http")))
                     {
                         try
                         {
-                            Uri absoluteUri = new Uri(baseUri, u);
-                            u = absoluteUri.ToString();
+                            Uri absoluteUri = new Uri(baseUri, link);
+                            link = absoluteUri.ToString();
                         }
                         catch
                         {
-                            u = "";
+                            link = "";
                         }
                     }
                     // Links are added in match order, which follows their position in HTMLSOURCE.
-                    LB.Items.Add(u);
+                    LB.Items.Add(link);
                 }
             }
         }
@@ -355,37 +347,36 @@ namespace ZenreRo.com___Email_Grabber
         /// </summary>
         public static void GRABLINKS9(string HTMLSOURCE, string URL, ListBox LB)
         {
-            string pattern1 = "href=['\"\\\\](?<link>[^'\"\\\\]*)";
+            string pattern = "href=['\"\\\\](?<link>[^'\"\\\\]*)";
 
             //Regex.Matches will return all occurrences Match upon searching the string with the regular expression
-            MatchCollection m = Regex.Matches(HTMLSOURCE, pattern1, RegexOptions.IgnoreCase);
-            string u;
-            foreach (Match n in m)
+            MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
+            string link;
+            foreach (Match m in ms)
             {
-                u = n.Groups[1].Value;
-                if (!(u == "") && !u.Contains("#") && !u.Contains("mailto:") && u != "" && !u.Contains("javascript:"))
+                link = m.Groups[1].Value;
+                if (!(link == "") && !link.Contains("#") && !link.Contains("mailto:") && link != "" && !link.Contains("javascript:"))
                 {
-                    if (u.StartsWith("/"))
+                    if (link.StartsWith("/"))
                     {
-                        u = new Uri(URL).GetLeftPart(UriPartial.Authority) + u;
+                        link = new Uri(URL).GetLeftPart(UriPartial.Authority) + link;
                     }
                     Uri baseUri = new Uri(URL);
-                    Uri baseRootUri = new Uri(baseUri, "/");
-                    if (u.StartsWith("..") | (!u.StartsWith("/") & !u.StartsWith("http")))
+                    if (link.StartsWith("..") | (!link.StartsWith("/") & !link.StartsWith("http")))
                     {
                         try
                         {
                             // Relative values such as "img/a.png" resolve against the folder of
                             // the page address, not against its host root.
-                            Uri absoluteUri = new Uri(baseUri, u);
-                            u = absoluteUri.ToString();
+                            Uri absoluteUri = new Uri(baseUri, link);
+                            link = absoluteUri.ToString();
                         }
                         catch
                         {
-                            u = "";
+                            link = "";
                         }
                     }
-                    LB.Items.Add(u);
+                    LB.Items.Add(link);
                 }
             }
         }
@@ -394,36 +385,35 @@ namespace ZenreRo.com___Email_Grabber
         /// </summary>
         public static void GRABLINKS10(string HTMLSOURCE, string URL, ListBox LB)
         {
-            string pattern1 = "href=['\"\\\\](?<link>[^'\"\\\\]*)";
+            string pattern = "href=['\"\\\\](?<link>[^'\"\\\\]*)";
 
             //Regex.Matches will return all occurrences Match upon searching the string with the regular expression
-            MatchCollection m = Regex.Matches(HTMLSOURCE, pattern1, RegexOptions.IgnoreCase);
-            string u;
-            foreach (Match n in m)
+            MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
+            string link;
+            foreach (Match m in ms)
             {
-                u = n.Groups[1].Value;
-                if (!(u == "") && !u.Contains("#") && !u.Contains("mailto:") && u != "" && !u.Contains("javascript:"))
+                link = m.Groups[1].Value;
+                if (!(link == "") && !link.Contains("#") && !link.Contains("mailto:") && link != "" && !link.Contains("javascript:"))
                 {
-                    if (u.StartsWith("/"))
+                    if (link.StartsWith("/"))
                     {
-                        u = new Uri(URL).GetLeftPart(UriPartial.Authority) + u;
+                        link = new Uri(URL).GetLeftPart(UriPartial.Authority) + link;
                     }
                     Uri baseUri = new Uri(URL);
-                    Uri baseRootUri = new Uri(baseUri, "/");
-                    if (u.StartsWith("..") | (!u.StartsWith("/") & !u.StartsWith("http")))
+                    if (link.StartsWith("..") | (!link.StartsWith("/") & !link.StartsWith("http")))
                     {
                         try
                         {
-                            Uri absoluteUri = new Uri(baseUri, u);
-                            u = absoluteUri.ToString();
+                            Uri absoluteUri = new Uri(baseUri, link);
+                            link = absoluteUri.ToString();
                         }
                         catch
                         {
-                            u = "";
+                            link = "";
                         }
                     }
                     // Adds the rewritten link, or an empty entry if resolution failed, to LB.
-                    LB.Items.Add(u);
+                    LB.Items.Add(link);
                 }
             }
         }
