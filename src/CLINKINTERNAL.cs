@@ -30,38 +30,38 @@ namespace ZenreRo.com___Email_Grabber
             // captures every character up to the next of those three; an unquoted href or one with
             // spaces around the equals sign is not matched, and href="" yields an empty capture.
             rex = @"href=['""\\](?<link>[^'""\\]*)";
-            string str;
+            string link;
             foreach (Match m in Regex.Matches(HTMLSOURCE, rex, RegexOptions.IgnoreCase))
             {
                 // Group 1 is the named group link, since the pattern has no unnamed groups.
-                str = m.Groups[1].Value;
-                if (str.StartsWith("/"))
+                link = m.Groups[1].Value;
+                if (link.StartsWith("/"))
                 {
-                    str = new Uri(URL).GetLeftPart(UriPartial.Authority) + str;
+                    link = new Uri(URL).GetLeftPart(UriPartial.Authority) + link;
                 }
                 // Built again for every match; a URL that is not absolute makes this constructor
                 // throw outside the try below, so the exception reaches the caller.
-                Uri firsturl = new Uri(URL);
-                Uri basepath = new Uri(firsturl, "/");
+                Uri pageurl = new Uri(URL);
+                Uri basepath = new Uri(pageurl, "/");
                 // Links rewritten above now begin with the site root, so this branch takes parent
                 // paths, other relative paths such as page.html, and any scheme not starting with
                 // http, such as mailto:, which stays absolute when resolved.
-                if (str.StartsWith("..") | (!str.StartsWith("/") && !str.StartsWith("http")))
+                if (link.StartsWith("..") | (!link.StartsWith("/") && !link.StartsWith("http")))
                 {
                     try
                     {
-                        Uri finalurl = new Uri(firsturl, str);
-                        str = finalurl.ToString();
+                        Uri finalurl = new Uri(pageurl, link);
+                        link = finalurl.ToString();
                     }
                     catch
                     {
-                        // An empty string marks a link that could not be resolved; the str != ""
+                        // An empty string marks a link that could not be resolved; the link != ""
                         // test below then rejects it.
-                        str = "";
+                        link = "";
                     }
                 }
-                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
-                    LB.Items.Add(str);
+                if (link.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !link.Contains("mailto:") && !link.Contains("#") && link != "" && !link.Contains("javascript:"))
+                    LB.Items.Add(link);
             }
             // Pairs with BeginUpdate at the start and lets the list repaint once with every added
             // item.
@@ -75,32 +75,32 @@ namespace ZenreRo.com___Email_Grabber
             LB.BeginUpdate();
             string rex;
             rex = @"href=['""\\](?<link>[^'""\\]*)";
-            string str;
+            string link;
             foreach (Match m in Regex.Matches(HTMLSOURCE, rex, RegexOptions.IgnoreCase))
             {
-                str = m.Groups[1].Value;
-                if (str.StartsWith("/"))
+                link = m.Groups[1].Value;
+                if (link.StartsWith("/"))
                 {
-                    str = new Uri(URL).GetLeftPart(UriPartial.Authority) + str;
+                    link = new Uri(URL).GetLeftPart(UriPartial.Authority) + link;
                 }
                 // Resolving against this absolute URL gives every relative link the page's own
                 // scheme and host.
-                Uri firsturl = new Uri(URL);
-                Uri basepath = new Uri(firsturl, "/");
-                if (str.StartsWith("..") | (!str.StartsWith("/") && !str.StartsWith("http")))
+                Uri pageurl = new Uri(URL);
+                Uri basepath = new Uri(pageurl, "/");
+                if (link.StartsWith("..") | (!link.StartsWith("/") && !link.StartsWith("http")))
                 {
                     try
                     {
-                        Uri finalurl = new Uri(firsturl, str);
-                        str = finalurl.ToString();
+                        Uri finalurl = new Uri(pageurl, link);
+                        link = finalurl.ToString();
                     }
                     catch
                     {
-                        str = "";
+                        link = "";
                     }
                 }
-                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
-                    LB.Items.Add(str);
+                if (link.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !link.Contains("mailto:") && !link.Contains("#") && link != "" && !link.Contains("javascript:"))
+                    LB.Items.Add(link);
             }
             LB.EndUpdate();
         }
@@ -113,30 +113,30 @@ namespace ZenreRo.com___Email_Grabber
             string rex;
             // Because of IgnoreCase, HREF= and Href= match as well as href=.
             rex = @"href=['""\\](?<link>[^'""\\]*)";
-            string str;
+            string link;
             foreach (Match m in Regex.Matches(HTMLSOURCE, rex, RegexOptions.IgnoreCase))
             {
-                str = m.Groups[1].Value;
-                if (str.StartsWith("/"))
+                link = m.Groups[1].Value;
+                if (link.StartsWith("/"))
                 {
-                    str = new Uri(URL).GetLeftPart(UriPartial.Authority) + str;
+                    link = new Uri(URL).GetLeftPart(UriPartial.Authority) + link;
                 }
-                Uri firsturl = new Uri(URL);
-                Uri basepath = new Uri(firsturl, "/");
-                if (str.StartsWith("..") | (!str.StartsWith("/") && !str.StartsWith("http")))
+                Uri pageurl = new Uri(URL);
+                Uri basepath = new Uri(pageurl, "/");
+                if (link.StartsWith("..") | (!link.StartsWith("/") && !link.StartsWith("http")))
                 {
                     try
                     {
-                        Uri finalurl = new Uri(firsturl, str);
-                        str = finalurl.ToString();
+                        Uri finalurl = new Uri(pageurl, link);
+                        link = finalurl.ToString();
                     }
                     catch
                     {
-                        str = "";
+                        link = "";
                     }
                 }
-                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
-                    LB.Items.Add(str);
+                if (link.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !link.Contains("mailto:") && !link.Contains("#") && link != "" && !link.Contains("javascript:"))
+                    LB.Items.Add(link);
             }
             LB.EndUpdate();
         }
@@ -148,32 +148,32 @@ namespace ZenreRo.com___Email_Grabber
             LB.BeginUpdate();
             string rex;
             rex = @"href=['""\\](?<link>[^'""\\]*)";
-            string str;
+            string link;
             foreach (Match m in Regex.Matches(HTMLSOURCE, rex, RegexOptions.IgnoreCase))
             {
-                str = m.Groups[1].Value;
-                if (str.StartsWith("/"))
+                link = m.Groups[1].Value;
+                if (link.StartsWith("/"))
                 {
-                    str = new Uri(URL).GetLeftPart(UriPartial.Authority) + str;
+                    link = new Uri(URL).GetLeftPart(UriPartial.Authority) + link;
                 }
-                Uri firsturl = new Uri(URL);
-                Uri basepath = new Uri(firsturl, "/");
+                Uri pageurl = new Uri(URL);
+                Uri basepath = new Uri(pageurl, "/");
                 // A javascript: link takes this branch, comes back as an absolute address with
                 // that scheme, and is then dropped by the javascript: test below.
-                if (str.StartsWith("..") | (!str.StartsWith("/") && !str.StartsWith("http")))
+                if (link.StartsWith("..") | (!link.StartsWith("/") && !link.StartsWith("http")))
                 {
                     try
                     {
-                        Uri finalurl = new Uri(firsturl, str);
-                        str = finalurl.ToString();
+                        Uri finalurl = new Uri(pageurl, link);
+                        link = finalurl.ToString();
                     }
                     catch
                     {
-                        str = "";
+                        link = "";
                     }
                 }
-                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
-                    LB.Items.Add(str);
+                if (link.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !link.Contains("mailto:") && !link.Contains("#") && link != "" && !link.Contains("javascript:"))
+                    LB.Items.Add(link);
             }
             LB.EndUpdate();
         }
@@ -185,30 +185,30 @@ namespace ZenreRo.com___Email_Grabber
             LB.BeginUpdate();
             string rex;
             rex = @"href=['""\\](?<link>[^'""\\]*)";
-            string str;
+            string link;
             foreach (Match m in Regex.Matches(HTMLSOURCE, rex, RegexOptions.IgnoreCase))
             {
-                str = m.Groups[1].Value;
-                if (str.StartsWith("/"))
+                link = m.Groups[1].Value;
+                if (link.StartsWith("/"))
                 {
-                    str = new Uri(URL).GetLeftPart(UriPartial.Authority) + str;
+                    link = new Uri(URL).GetLeftPart(UriPartial.Authority) + link;
                 }
-                Uri firsturl = new Uri(URL);
-                Uri basepath = new Uri(firsturl, "/");
-                if (str.StartsWith("..") | (!str.StartsWith("/") && !str.StartsWith("http")))
+                Uri pageurl = new Uri(URL);
+                Uri basepath = new Uri(pageurl, "/");
+                if (link.StartsWith("..") | (!link.StartsWith("/") && !link.StartsWith("http")))
                 {
                     try
                     {
-                        Uri finalurl = new Uri(firsturl, str);
-                        str = finalurl.ToString();
+                        Uri finalurl = new Uri(pageurl, link);
+                        link = finalurl.ToString();
                     }
                     catch
                     {
-                        str = "";
+                        link = "";
                     }
                 }
-                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
-                    LB.Items.Add(str);
+                if (link.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !link.Contains("mailto:") && !link.Contains("#") && link != "" && !link.Contains("javascript:"))
+                    LB.Items.Add(link);
             }
             LB.EndUpdate();
         }
@@ -220,30 +220,30 @@ namespace ZenreRo.com___Email_Grabber
             LB.BeginUpdate();
             string rex;
             rex = @"href=['""\\](?<link>[^'""\\]*)";
-            string str;
+            string link;
             foreach (Match m in Regex.Matches(HTMLSOURCE, rex, RegexOptions.IgnoreCase))
             {
-                str = m.Groups[1].Value;
-                if (str.StartsWith("/"))
+                link = m.Groups[1].Value;
+                if (link.StartsWith("/"))
                 {
-                    str = new Uri(URL).GetLeftPart(UriPartial.Authority) + str;
+                    link = new Uri(URL).GetLeftPart(UriPartial.Authority) + link;
                 }
-                Uri firsturl = new Uri(URL);
-                Uri basepath = new Uri(firsturl, "/");
-                if (str.StartsWith("..") | (!str.StartsWith("/") && !str.StartsWith("http")))
+                Uri pageurl = new Uri(URL);
+                Uri basepath = new Uri(pageurl, "/");
+                if (link.StartsWith("..") | (!link.StartsWith("/") && !link.StartsWith("http")))
                 {
                     try
                     {
-                        Uri finalurl = new Uri(firsturl, str);
-                        str = finalurl.ToString();
+                        Uri finalurl = new Uri(pageurl, link);
+                        link = finalurl.ToString();
                     }
                     catch
                     {
-                        str = "";
+                        link = "";
                     }
                 }
-                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
-                    LB.Items.Add(str);
+                if (link.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !link.Contains("mailto:") && !link.Contains("#") && link != "" && !link.Contains("javascript:"))
+                    LB.Items.Add(link);
             }
             LB.EndUpdate();
         }
@@ -255,32 +255,32 @@ namespace ZenreRo.com___Email_Grabber
             LB.BeginUpdate();
             string rex;
             rex = @"href=['""\\](?<link>[^'""\\]*)";
-            string str;
+            string link;
             foreach (Match m in Regex.Matches(HTMLSOURCE, rex, RegexOptions.IgnoreCase))
             {
-                str = m.Groups[1].Value;
-                if (str.StartsWith("/"))
+                link = m.Groups[1].Value;
+                if (link.StartsWith("/"))
                 {
-                    str = new Uri(URL).GetLeftPart(UriPartial.Authority) + str;
+                    link = new Uri(URL).GetLeftPart(UriPartial.Authority) + link;
                 }
-                Uri firsturl = new Uri(URL);
-                Uri basepath = new Uri(firsturl, "/");
-                if (str.StartsWith("..") | (!str.StartsWith("/") && !str.StartsWith("http")))
+                Uri pageurl = new Uri(URL);
+                Uri basepath = new Uri(pageurl, "/");
+                if (link.StartsWith("..") | (!link.StartsWith("/") && !link.StartsWith("http")))
                 {
                     try
                     {
-                        Uri finalurl = new Uri(firsturl, str);
-                        str = finalurl.ToString();
+                        Uri finalurl = new Uri(pageurl, link);
+                        link = finalurl.ToString();
                     }
                     catch
                     {
-                        str = "";
+                        link = "";
                     }
                 }
                 // A link like page.html#top contains #, so it is dropped even though its page lies
                 // on the same site.
-                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
-                    LB.Items.Add(str);
+                if (link.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !link.Contains("mailto:") && !link.Contains("#") && link != "" && !link.Contains("javascript:"))
+                    LB.Items.Add(link);
             }
             LB.EndUpdate();
         }
@@ -292,32 +292,32 @@ namespace ZenreRo.com___Email_Grabber
             LB.BeginUpdate();
             string rex;
             rex = @"href=['""\\](?<link>[^'""\\]*)";
-            string str;
+            string link;
             // With no href matches the loop body never runs, and the list is only frozen and
             // released.
             foreach (Match m in Regex.Matches(HTMLSOURCE, rex, RegexOptions.IgnoreCase))
             {
-                str = m.Groups[1].Value;
-                if (str.StartsWith("/"))
+                link = m.Groups[1].Value;
+                if (link.StartsWith("/"))
                 {
-                    str = new Uri(URL).GetLeftPart(UriPartial.Authority) + str;
+                    link = new Uri(URL).GetLeftPart(UriPartial.Authority) + link;
                 }
-                Uri firsturl = new Uri(URL);
-                Uri basepath = new Uri(firsturl, "/");
-                if (str.StartsWith("..") | (!str.StartsWith("/") && !str.StartsWith("http")))
+                Uri pageurl = new Uri(URL);
+                Uri basepath = new Uri(pageurl, "/");
+                if (link.StartsWith("..") | (!link.StartsWith("/") && !link.StartsWith("http")))
                 {
                     try
                     {
-                        Uri finalurl = new Uri(firsturl, str);
-                        str = finalurl.ToString();
+                        Uri finalurl = new Uri(pageurl, link);
+                        link = finalurl.ToString();
                     }
                     catch
                     {
-                        str = "";
+                        link = "";
                     }
                 }
-                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
-                    LB.Items.Add(str);
+                if (link.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !link.Contains("mailto:") && !link.Contains("#") && link != "" && !link.Contains("javascript:"))
+                    LB.Items.Add(link);
             }
             LB.EndUpdate();
         }
@@ -329,31 +329,31 @@ namespace ZenreRo.com___Email_Grabber
             LB.BeginUpdate();
             string rex;
             rex = @"href=['""\\](?<link>[^'""\\]*)";
-            string str;
+            string link;
             foreach (Match m in Regex.Matches(HTMLSOURCE, rex, RegexOptions.IgnoreCase))
             {
-                str = m.Groups[1].Value;
-                if (str.StartsWith("/"))
+                link = m.Groups[1].Value;
+                if (link.StartsWith("/"))
                 {
-                    str = new Uri(URL).GetLeftPart(UriPartial.Authority) + str;
+                    link = new Uri(URL).GetLeftPart(UriPartial.Authority) + link;
                 }
-                Uri firsturl = new Uri(URL);
-                Uri basepath = new Uri(firsturl, "/");
-                if (str.StartsWith("..") | (!str.StartsWith("/") && !str.StartsWith("http")))
+                Uri pageurl = new Uri(URL);
+                Uri basepath = new Uri(pageurl, "/");
+                if (link.StartsWith("..") | (!link.StartsWith("/") && !link.StartsWith("http")))
                 {
                     try
                     {
-                        Uri finalurl = new Uri(firsturl, str);
-                        str = finalurl.ToString();
+                        Uri finalurl = new Uri(pageurl, link);
+                        link = finalurl.ToString();
                     }
                     catch
                     {
-                        str = "";
+                        link = "";
                     }
                 }
                 // Items are added in the order their href values occur in HTMLSOURCE.
-                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
-                    LB.Items.Add(str);
+                if (link.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !link.Contains("mailto:") && !link.Contains("#") && link != "" && !link.Contains("javascript:"))
+                    LB.Items.Add(link);
             }
             LB.EndUpdate();
         }
@@ -365,32 +365,32 @@ namespace ZenreRo.com___Email_Grabber
             LB.BeginUpdate();
             string rex;
             rex = @"href=['""\\](?<link>[^'""\\]*)";
-            string str;
+            string link;
             foreach (Match m in Regex.Matches(HTMLSOURCE, rex, RegexOptions.IgnoreCase))
             {
-                str = m.Groups[1].Value;
-                if (str.StartsWith("/"))
+                link = m.Groups[1].Value;
+                if (link.StartsWith("/"))
                 {
-                    str = new Uri(URL).GetLeftPart(UriPartial.Authority) + str;
+                    link = new Uri(URL).GetLeftPart(UriPartial.Authority) + link;
                 }
-                Uri firsturl = new Uri(URL);
-                Uri basepath = new Uri(firsturl, "/");
-                if (str.StartsWith("..") | (!str.StartsWith("/") && !str.StartsWith("http")))
+                Uri pageurl = new Uri(URL);
+                Uri basepath = new Uri(pageurl, "/");
+                if (link.StartsWith("..") | (!link.StartsWith("/") && !link.StartsWith("http")))
                 {
                     try
                     {
-                        Uri finalurl = new Uri(firsturl, str);
-                        str = finalurl.ToString();
+                        Uri finalurl = new Uri(pageurl, link);
+                        link = finalurl.ToString();
                     }
                     catch
                     {
-                        str = "";
+                        link = "";
                     }
                 }
                 // A mailto: link resolved above keeps its scheme, so the mailto: test rejects it
                 // even when its address contains the site's host.
-                if (str.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !str.Contains("mailto:") && !str.Contains("#") && str != "" && !str.Contains("javascript:"))
-                    LB.Items.Add(str);
+                if (link.Contains(basepath.ToString().Substring(0, basepath.ToString().Length - 1).Replace("http://", "").Replace("https://", "")) && !link.Contains("mailto:") && !link.Contains("#") && link != "" && !link.Contains("javascript:"))
+                    LB.Items.Add(link);
             }
             // Reached only after every match is handled, so the list shows the whole page's links
             // at once.
