@@ -49,11 +49,11 @@ namespace ZenreRo.com___Email_Grabber
             // IgnoreCase lets "HREF=" and "</A>" match too; all matches are collected before the
             // loop walks them in page order.
             MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
-            Uri root_uri;
-            Uri host_uri;
+            Uri page_uri;
+            Uri site_uri;
             Uri absolute_uri;
             String VALUE;
-            String LINKPATTERN;
+            String LINKTEXTS;
             foreach (Match m in ms)
             {
                 // Both flags are reset for every match so one link's outcome never carries into
@@ -66,13 +66,13 @@ namespace ZenreRo.com___Email_Grabber
                 // Comma-separated anchor texts that qualify a link; ">" and "<" cover arrow-style
                 // paging links. Matching is whole-string equality, so "Contact Us Today" or "Staff
                 // Directory" do not qualify.
-                LINKPATTERN = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
+                LINKTEXTS = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
                 
                 // The first equal entry sets write and stops the scan; any other anchor text
                 // leaves write at 'N' and the link is ignored.
-                foreach(string LINKPATTERN1 in LINKPATTERN.Split(','))
+                foreach(string LINKTEXT in LINKTEXTS.Split(','))
                 {
-                    if (VALUE.ToLower() == LINKPATTERN1)
+                    if (VALUE.ToLower() == LINKTEXT)
                     { write = 'Y'; break; }
                 }
 
@@ -88,13 +88,13 @@ namespace ZenreRo.com___Email_Grabber
 
 
                     // IF HREF RELATIVE
-                    root_uri = new Uri(URL);
-                    host_uri = new Uri(root_uri, "/");
+                    page_uri = new Uri(URL);
+                    site_uri = new Uri(page_uri, "/");
                     if (href.StartsWith("..") | ((!href.StartsWith("/")) && (!href.StartsWith("http"))))
                     {
                         try
                         {
-                            absolute_uri = new Uri(root_uri, href);
+                            absolute_uri = new Uri(page_uri, href);
                             href = absolute_uri.ToString();
                         }
                         catch
@@ -108,7 +108,7 @@ namespace ZenreRo.com___Email_Grabber
                     // ADDING HREF
 
 
-                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
+                    if (href.Contains(site_uri.ToString().Substring(0, (site_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
                     {
                         for (int x = 0; x < LB.Items.Count; x++)
                         {
@@ -144,11 +144,11 @@ namespace ZenreRo.com___Email_Grabber
             // the anchor text ends at the first "</a>" that follows.
             String pattern = @"href=['""\\](?<href>.*?)['""\\].*?>(?<value>.*?)</a>";
             MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
-            Uri root_uri;
-            Uri host_uri;
+            Uri page_uri;
+            Uri site_uri;
             Uri absolute_uri;
             String VALUE;
-            String LINKPATTERN;
+            String LINKTEXTS;
             foreach (Match m in ms)
             {
                 duplicate = 'N';
@@ -157,11 +157,11 @@ namespace ZenreRo.com___Email_Grabber
                 href = m.Groups["href"].Value;
                 // Only anchor text equal to one of these comma-separated entries, after trimming
                 // and lowercasing, lets the link through.
-                LINKPATTERN = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
+                LINKTEXTS = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
                 
-                foreach(string LINKPATTERN1 in LINKPATTERN.Split(','))
+                foreach(string LINKTEXT in LINKTEXTS.Split(','))
                 {
-                    if (VALUE.ToLower() == LINKPATTERN1)
+                    if (VALUE.ToLower() == LINKTEXT)
                     { write = 'Y'; break; }
                 }
 
@@ -177,13 +177,13 @@ namespace ZenreRo.com___Email_Grabber
 
 
                     // IF HREF RELATIVE
-                    root_uri = new Uri(URL);
-                    host_uri = new Uri(root_uri, "/");
+                    page_uri = new Uri(URL);
+                    site_uri = new Uri(page_uri, "/");
                     if (href.StartsWith("..") | ((!href.StartsWith("/")) && (!href.StartsWith("http"))))
                     {
                         try
                         {
-                            absolute_uri = new Uri(root_uri, href);
+                            absolute_uri = new Uri(page_uri, href);
                             href = absolute_uri.ToString();
                         }
                         catch
@@ -195,7 +195,7 @@ namespace ZenreRo.com___Email_Grabber
                     // ADDING HREF
 
 
-                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
+                    if (href.Contains(site_uri.ToString().Substring(0, (site_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
                     {
                         // The ListBox contents act as the seen-set, so this scan is linear in the
                         // number of links already collected.
@@ -226,11 +226,11 @@ namespace ZenreRo.com___Email_Grabber
             String href;
             String pattern = @"href=['""\\](?<href>.*?)['""\\].*?>(?<value>.*?)</a>";
             MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
-            Uri root_uri;
-            Uri host_uri;
+            Uri page_uri;
+            Uri site_uri;
             Uri absolute_uri;
             String VALUE;
-            String LINKPATTERN;
+            String LINKTEXTS;
             foreach (Match m in ms)
             {
                 duplicate = 'N';
@@ -239,11 +239,11 @@ namespace ZenreRo.com___Email_Grabber
                 // stays in it, so such a link fails the word match.
                 VALUE = m.Groups["value"].Value.Trim();
                 href = m.Groups["href"].Value;
-                LINKPATTERN = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
+                LINKTEXTS = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
                 
-                foreach(string LINKPATTERN1 in LINKPATTERN.Split(','))
+                foreach(string LINKTEXT in LINKTEXTS.Split(','))
                 {
-                    if (VALUE.ToLower() == LINKPATTERN1)
+                    if (VALUE.ToLower() == LINKTEXT)
                     { write = 'Y'; break; }
                 }
 
@@ -261,15 +261,15 @@ namespace ZenreRo.com___Email_Grabber
 
 
                     // IF HREF RELATIVE
-                    root_uri = new Uri(URL);
-                    host_uri = new Uri(root_uri, "/");
+                    page_uri = new Uri(URL);
+                    site_uri = new Uri(page_uri, "/");
                     // The "http" test also covers "https" hrefs, which are kept as written and
                     // skip resolution.
                     if (href.StartsWith("..") | ((!href.StartsWith("/")) && (!href.StartsWith("http"))))
                     {
                         try
                         {
-                            absolute_uri = new Uri(root_uri, href);
+                            absolute_uri = new Uri(page_uri, href);
                             href = absolute_uri.ToString();
                         }
                         catch
@@ -281,7 +281,7 @@ namespace ZenreRo.com___Email_Grabber
                     // ADDING HREF
 
 
-                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
+                    if (href.Contains(site_uri.ToString().Substring(0, (site_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
                     {
                         // Strings are compared exactly, so addresses differing only in letter case
                         // count as different links.
@@ -311,11 +311,11 @@ namespace ZenreRo.com___Email_Grabber
             String href;
             String pattern = @"href=['""\\](?<href>.*?)['""\\].*?>(?<value>.*?)</a>";
             MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
-            Uri root_uri;
-            Uri host_uri;
+            Uri page_uri;
+            Uri site_uri;
             Uri absolute_uri;
             String VALUE;
-            String LINKPATTERN;
+            String LINKTEXTS;
             foreach (Match m in ms)
             {
                 duplicate = 'N';
@@ -323,11 +323,11 @@ namespace ZenreRo.com___Email_Grabber
                 VALUE = m.Groups["value"].Value.Trim();
                 href = m.Groups["href"].Value;
                 // The list is rebuilt for every match; its contents are the same each time.
-                LINKPATTERN = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
+                LINKTEXTS = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
                 
-                foreach(string LINKPATTERN1 in LINKPATTERN.Split(','))
+                foreach(string LINKTEXT in LINKTEXTS.Split(','))
                 {
-                    if (VALUE.ToLower() == LINKPATTERN1)
+                    if (VALUE.ToLower() == LINKTEXT)
                     { write = 'Y'; break; }
                 }
 
@@ -343,15 +343,15 @@ namespace ZenreRo.com___Email_Grabber
 
 
                     // IF HREF RELATIVE
-                    root_uri = new Uri(URL);
-                    host_uri = new Uri(root_uri, "/");
+                    page_uri = new Uri(URL);
+                    site_uri = new Uri(page_uri, "/");
                     // Anything not starting with "/" or "http" counts as relative here, including
                     // "#top" or "?page=2", which Uri resolves against the current page.
                     if (href.StartsWith("..") | ((!href.StartsWith("/")) && (!href.StartsWith("http"))))
                     {
                         try
                         {
-                            absolute_uri = new Uri(root_uri, href);
+                            absolute_uri = new Uri(page_uri, href);
                             href = absolute_uri.ToString();
                         }
                         catch
@@ -363,7 +363,7 @@ namespace ZenreRo.com___Email_Grabber
                     // ADDING HREF
 
 
-                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
+                    if (href.Contains(site_uri.ToString().Substring(0, (site_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
                     {
                         // The candidate is added only if no listed item equals it, so repeated
                         // paging links across pages are kept once.
@@ -397,23 +397,23 @@ namespace ZenreRo.com___Email_Grabber
             // quotes, such as href=\"page.html\".
             String pattern = @"href=['""\\](?<href>.*?)['""\\].*?>(?<value>.*?)</a>";
             MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
-            Uri root_uri;
-            Uri host_uri;
+            Uri page_uri;
+            Uri site_uri;
             Uri absolute_uri;
             String VALUE;
-            String LINKPATTERN;
+            String LINKTEXTS;
             foreach (Match m in ms)
             {
                 duplicate = 'N';
                 write = 'N';
                 VALUE = m.Groups["value"].Value.Trim();
                 href = m.Groups["href"].Value;
-                LINKPATTERN = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
+                LINKTEXTS = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
                 
-                foreach(string LINKPATTERN1 in LINKPATTERN.Split(','))
+                foreach(string LINKTEXT in LINKTEXTS.Split(','))
                 {
                     // ToLower on the anchor text makes "SEARCH" and "Search" both equal "search".
-                    if (VALUE.ToLower() == LINKPATTERN1)
+                    if (VALUE.ToLower() == LINKTEXT)
                     { write = 'Y'; break; }
                 }
 
@@ -429,15 +429,15 @@ namespace ZenreRo.com___Email_Grabber
 
 
                     // IF HREF RELATIVE
-                    root_uri = new Uri(URL);
-                    // host_uri depends only on URL, so it is the same for every match on this
+                    page_uri = new Uri(URL);
+                    // site_uri depends only on URL, so it is the same for every match on this
                     // page.
-                    host_uri = new Uri(root_uri, "/");
+                    site_uri = new Uri(page_uri, "/");
                     if (href.StartsWith("..") | ((!href.StartsWith("/")) && (!href.StartsWith("http"))))
                     {
                         try
                         {
-                            absolute_uri = new Uri(root_uri, href);
+                            absolute_uri = new Uri(page_uri, href);
                             href = absolute_uri.ToString();
                         }
                         catch
@@ -451,7 +451,7 @@ namespace ZenreRo.com___Email_Grabber
                     // ADDING HREF
 
 
-                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
+                    if (href.Contains(site_uri.ToString().Substring(0, (site_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
                     {
                         for (int x = 0; x < LB.Items.Count; x++)
                         {
@@ -482,11 +482,11 @@ namespace ZenreRo.com___Email_Grabber
             String href;
             String pattern = @"href=['""\\](?<href>.*?)['""\\].*?>(?<value>.*?)</a>";
             MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
-            Uri root_uri;
-            Uri host_uri;
+            Uri page_uri;
+            Uri site_uri;
             Uri absolute_uri;
             String VALUE;
-            String LINKPATTERN;
+            String LINKTEXTS;
             foreach (Match m in ms)
             {
                 duplicate = 'N';
@@ -495,11 +495,11 @@ namespace ZenreRo.com___Email_Grabber
                 // next "</a>".
                 VALUE = m.Groups["value"].Value.Trim();
                 href = m.Groups["href"].Value;
-                LINKPATTERN = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
+                LINKTEXTS = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
                 
-                foreach(string LINKPATTERN1 in LINKPATTERN.Split(','))
+                foreach(string LINKTEXT in LINKTEXTS.Split(','))
                 {
-                    if (VALUE.ToLower() == LINKPATTERN1)
+                    if (VALUE.ToLower() == LINKTEXT)
                     { write = 'Y'; break; }
                 }
 
@@ -517,15 +517,15 @@ namespace ZenreRo.com___Email_Grabber
 
 
                     // IF HREF RELATIVE
-                    root_uri = new Uri(URL);
-                    host_uri = new Uri(root_uri, "/");
+                    page_uri = new Uri(URL);
+                    site_uri = new Uri(page_uri, "/");
                     if (href.StartsWith("..") | ((!href.StartsWith("/")) && (!href.StartsWith("http"))))
                     {
                         try
                         {
                             // Only hrefs picked by the relative test reach this call; absolute
                             // "http" hrefs are kept exactly as written.
-                            absolute_uri = new Uri(root_uri, href);
+                            absolute_uri = new Uri(page_uri, href);
                             href = absolute_uri.ToString();
                         }
                         catch
@@ -537,7 +537,7 @@ namespace ZenreRo.com___Email_Grabber
                     // ADDING HREF
 
 
-                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
+                    if (href.Contains(site_uri.ToString().Substring(0, (site_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
                     {
                         // The scan stops at the first equal item; when none is equal, duplicate
                         // stays 'N'.
@@ -569,11 +569,11 @@ namespace ZenreRo.com___Email_Grabber
             String href;
             String pattern = @"href=['""\\](?<href>.*?)['""\\].*?>(?<value>.*?)</a>";
             MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
-            Uri root_uri;
-            Uri host_uri;
+            Uri page_uri;
+            Uri site_uri;
             Uri absolute_uri;
             String VALUE;
-            String LINKPATTERN;
+            String LINKTEXTS;
             foreach (Match m in ms)
             {
                 duplicate = 'N';
@@ -582,11 +582,11 @@ namespace ZenreRo.com___Email_Grabber
                 // equals a list entry.
                 VALUE = m.Groups["value"].Value.Trim();
                 href = m.Groups["href"].Value;
-                LINKPATTERN = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
+                LINKTEXTS = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
                 
-                foreach(string LINKPATTERN1 in LINKPATTERN.Split(','))
+                foreach(string LINKTEXT in LINKTEXTS.Split(','))
                 {
-                    if (VALUE.ToLower() == LINKPATTERN1)
+                    if (VALUE.ToLower() == LINKTEXT)
                     { write = 'Y'; break; }
                 }
 
@@ -604,13 +604,13 @@ namespace ZenreRo.com___Email_Grabber
 
 
                     // IF HREF RELATIVE
-                    root_uri = new Uri(URL);
-                    host_uri = new Uri(root_uri, "/");
+                    page_uri = new Uri(URL);
+                    site_uri = new Uri(page_uri, "/");
                     if (href.StartsWith("..") | ((!href.StartsWith("/")) && (!href.StartsWith("http"))))
                     {
                         try
                         {
-                            absolute_uri = new Uri(root_uri, href);
+                            absolute_uri = new Uri(page_uri, href);
                             // The resolved Uri is written back as a string, so the later checks
                             // see its absolute form.
                             href = absolute_uri.ToString();
@@ -624,7 +624,7 @@ namespace ZenreRo.com___Email_Grabber
                     // ADDING HREF
 
 
-                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
+                    if (href.Contains(site_uri.ToString().Substring(0, (site_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
                     {
                         // Checking against every listed item means links added on earlier pages
                         // also block repeats.
@@ -654,11 +654,11 @@ namespace ZenreRo.com___Email_Grabber
             String href;
             String pattern = @"href=['""\\](?<href>.*?)['""\\].*?>(?<value>.*?)</a>";
             MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
-            Uri root_uri;
-            Uri host_uri;
+            Uri page_uri;
+            Uri site_uri;
             Uri absolute_uri;
             String VALUE;
-            String LINKPATTERN;
+            String LINKTEXTS;
             foreach (Match m in ms)
             {
                 duplicate = 'N';
@@ -667,11 +667,11 @@ namespace ZenreRo.com___Email_Grabber
                 href = m.Groups["href"].Value;
                 // Entries are matched whole, so "about" and "about us" are listed separately to
                 // accept both texts.
-                LINKPATTERN = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
+                LINKTEXTS = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
                 
-                foreach(string LINKPATTERN1 in LINKPATTERN.Split(','))
+                foreach(string LINKTEXT in LINKTEXTS.Split(','))
                 {
-                    if (VALUE.ToLower() == LINKPATTERN1)
+                    if (VALUE.ToLower() == LINKTEXT)
                     { write = 'Y'; break; }
                 }
 
@@ -688,15 +688,15 @@ namespace ZenreRo.com___Email_Grabber
 
 
                     // IF HREF RELATIVE
-                    root_uri = new Uri(URL);
-                    host_uri = new Uri(root_uri, "/");
+                    page_uri = new Uri(URL);
+                    site_uri = new Uri(page_uri, "/");
                     // A ".." href always enters the resolution branch, even though it does not
                     // start with "/" or "http".
                     if (href.StartsWith("..") | ((!href.StartsWith("/")) && (!href.StartsWith("http"))))
                     {
                         try
                         {
-                            absolute_uri = new Uri(root_uri, href);
+                            absolute_uri = new Uri(page_uri, href);
                             href = absolute_uri.ToString();
                         }
                         catch
@@ -708,7 +708,7 @@ namespace ZenreRo.com___Email_Grabber
                     // ADDING HREF
 
 
-                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
+                    if (href.Contains(site_uri.ToString().Substring(0, (site_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
                     {
                         // With no repeat found, the link is appended; otherwise it is ignored
                         // silently.
@@ -739,11 +739,11 @@ namespace ZenreRo.com___Email_Grabber
             String href;
             String pattern = @"href=['""\\](?<href>.*?)['""\\].*?>(?<value>.*?)</a>";
             MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
-            Uri root_uri;
-            Uri host_uri;
+            Uri page_uri;
+            Uri site_uri;
             Uri absolute_uri;
             String VALUE;
-            String LINKPATTERN;
+            String LINKTEXTS;
             foreach (Match m in ms)
             {
                 duplicate = 'N';
@@ -752,11 +752,11 @@ namespace ZenreRo.com___Email_Grabber
                 href = m.Groups["href"].Value;
                 // Both "contact" and "contacts" are listed because matching needs whole-string
                 // equality.
-                LINKPATTERN = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
+                LINKTEXTS = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
                 
-                foreach(string LINKPATTERN1 in LINKPATTERN.Split(','))
+                foreach(string LINKTEXT in LINKTEXTS.Split(','))
                 {
-                    if (VALUE.ToLower() == LINKPATTERN1)
+                    if (VALUE.ToLower() == LINKTEXT)
                     { write = 'Y'; break; }
                 }
 
@@ -774,15 +774,15 @@ namespace ZenreRo.com___Email_Grabber
 
 
                     // IF HREF RELATIVE
-                    root_uri = new Uri(URL);
-                    host_uri = new Uri(root_uri, "/");
+                    page_uri = new Uri(URL);
+                    site_uri = new Uri(page_uri, "/");
                     if (href.StartsWith("..") | ((!href.StartsWith("/")) && (!href.StartsWith("http"))))
                     {
                         try
                         {
-                            // Combining relative to root_uri, not host_uri, keeps the page's
+                            // Combining relative to page_uri, not site_uri, keeps the page's
                             // directory in the result.
-                            absolute_uri = new Uri(root_uri, href);
+                            absolute_uri = new Uri(page_uri, href);
                             href = absolute_uri.ToString();
                         }
                         catch
@@ -794,7 +794,7 @@ namespace ZenreRo.com___Email_Grabber
                     // ADDING HREF
 
 
-                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
+                    if (href.Contains(site_uri.ToString().Substring(0, (site_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
                     {
                         // Links already present from any earlier call count as repeats, since the
                         // ListBox is never cleared here.
@@ -824,11 +824,11 @@ namespace ZenreRo.com___Email_Grabber
             String href;
             String pattern = @"href=['""\\](?<href>.*?)['""\\].*?>(?<value>.*?)</a>";
             MatchCollection ms = Regex.Matches(HTMLSOURCE, pattern, RegexOptions.IgnoreCase);
-            Uri root_uri;
-            Uri host_uri;
+            Uri page_uri;
+            Uri site_uri;
             Uri absolute_uri;
             String VALUE;
-            String LINKPATTERN;
+            String LINKTEXTS;
             foreach (Match m in ms)
             {
                 duplicate = 'N';
@@ -837,11 +837,11 @@ namespace ZenreRo.com___Email_Grabber
                 // the href itself is never checked against the word list.
                 VALUE = m.Groups["value"].Value.Trim();
                 href = m.Groups["href"].Value;
-                LINKPATTERN = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
+                LINKTEXTS = ">,<,contact,contact us,contacts,staff,personnel,about,about us,members,find,search,next,previous,last,first";
                 
-                foreach(string LINKPATTERN1 in LINKPATTERN.Split(','))
+                foreach(string LINKTEXT in LINKTEXTS.Split(','))
                 {
-                    if (VALUE.ToLower() == LINKPATTERN1)
+                    if (VALUE.ToLower() == LINKTEXT)
                     { write = 'Y'; break; }
                 }
 
@@ -859,13 +859,13 @@ namespace ZenreRo.com___Email_Grabber
 
 
                     // IF HREF RELATIVE
-                    root_uri = new Uri(URL);
-                    host_uri = new Uri(root_uri, "/");
+                    page_uri = new Uri(URL);
+                    site_uri = new Uri(page_uri, "/");
                     if (href.StartsWith("..") | ((!href.StartsWith("/")) && (!href.StartsWith("http"))))
                     {
                         try
                         {
-                            absolute_uri = new Uri(root_uri, href);
+                            absolute_uri = new Uri(page_uri, href);
                             href = absolute_uri.ToString();
                         }
                         catch
@@ -877,7 +877,7 @@ namespace ZenreRo.com___Email_Grabber
                     // ADDING HREF
 
 
-                    if (href.Contains(host_uri.ToString().Substring(0, (host_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
+                    if (href.Contains(site_uri.ToString().Substring(0, (site_uri.ToString().Length - 1)).Replace("http://","").Replace("https://","")) && (!href.Contains("mailto:")) && href != "" && (!href.Contains("javascript:")))
                     {
                         // New links go to the end of the list after this linear repeat check.
                         for (int x = 0; x < LB.Items.Count; x++)
