@@ -44,8 +44,7 @@ namespace ZenreRo.com___Email_Grabber
             cs.Write(clearText, 0, clearText.Length);
             cs.Close();
 
-            byte[] arcBytes = ms.ToArray();
-            return arcBytes;
+            return ms.ToArray();
 
 
 
@@ -78,8 +77,7 @@ namespace ZenreRo.com___Email_Grabber
                 alg.CreateDecryptor(), CryptoStreamMode.Write);
             cs.Write(cipherData, 0, cipherData.Length);
             cs.Close();
-            byte[] decryptedData = ms.ToArray();
-            return decryptedData;
+            return ms.ToArray();
         }
 
         public static string DecryptString(string cipherText, string Password)
